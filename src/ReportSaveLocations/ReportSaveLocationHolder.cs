@@ -1,0 +1,51 @@
+using System;
+using System.ComponentModel;
+using Localization;
+using Resources;
+using TransferProfiles;
+
+namespace ReportSaveLocations {
+    /// <summary>
+    /// The location is set only by the constructor.
+    /// </summary>
+    internal class ReportSaveLocationHolder {
+        private ReportSaveLocation saveLocation;
+        public ReportSaveLocationHolder(ReportSaveLocation location) {
+            SetSaveLocation(location);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ReportSaveLocation GetSaveLocation() {
+            return saveLocation;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SetSaveLocation(ReportSaveLocation location) {
+            saveLocation = location;
+        }
+        public override string ToString() {
+            // Selection lists show this text, so each of the three locations maps to its own
+            // localized label.
+            switch (GetSaveLocation()) {
+            case ReportSaveLocation.ProfileSpecific:
+                return LocalizedStrings.LocalizedText086();
+            case ReportSaveLocation.ProfileSpecificFolder:
+                return LocalizedStrings.LocalizedText069();
+            case ReportSaveLocation.CustomFolder:
+                return LocalizedStrings.LocalizedText025();
+            // Any other enum value, such as an undefined cast integer, throws rather than showing
+            // a blank entry.
+            default:
+                throw new InvalidEnumArgumentException(StringPool.ReadString(400));
+            }
+        }
+        public override bool Equals(object obj) {
+            // Null and DBNull compare unequal; any other object is cast to
+            // ReportSaveLocationHolder, so a non-holder argument throws InvalidCastException
+            // instead of returning false.
+            bool isNotDbNull = obj != null && obj.GetType() != typeof(DBNull);
+            if (isNotDbNull) {
+                return GetSaveLocation() == ((ReportSaveLocationHolder)obj).GetSaveLocation();
+            }
+            return false;
+        }
+    }
+}
