@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TransferProfiles;
+
+namespace ConnectionProfileManager
+{
+    /// <summary>
+    /// Lists the saved profiles by name, kept in step with the profile manager's events.
+    /// </summary>
+    public sealed class MainForm : Form
+    {
+        private readonly IProfileManager _profileManager;
+        private readonly ListBox lstProfiles = new ListBox { Dock = DockStyle.Fill, DisplayMember = "Name", IntegralHeight = false };
+        private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+
+        public MainForm(IProfileManager profileManager)
+        {
+            _profileManager = profileManager;
+            Text = "Connection Profile Manager";
+            ClientSize = new System.Drawing.Size(480, 320);
+            AddButton("Remove", RemoveClick);
+            Controls.Add(lstProfiles);
+            Controls.Add(pnlButtons);
+
+            lstProfiles.Items.AddRange(_profileManager.TransferProfiles.Cast<object>().ToArray());
+            _profileManager.ProfileAdded += ProfileAdded;
+            _profileManager.ProfileDeleted += ProfileDeleted;
+            FormClosed += delegate
+            {
+                _profileManager.ProfileAdded -= ProfileAdded;
+                _profileManager.ProfileDeleted -= ProfileDeleted;
+            };
+        }
+
+        internal ListBox ProfileList => lstProfiles;
+
+        private void AddButton(string text, EventHandler click)
+        {
+            var button = new Button { Text = text, AutoSize = true };
+            button.Click += click;
+            pnlButtons.Controls.Add(button);
+        }
+
+        private ITransferProfile SelectedProfile => lstProfiles.SelectedItem as ITransferProfile;
+
+        private void RemoveClick(object sender, EventArgs e)
+        {
+            if (SelectedProfile != null)
+            {
+                _profileManager.RemoveProfile(SelectedProfile.ProfileGuid);
+            }
+        }
+
+        private void ProfileAdded(object sender, ProfileEventArgs e)
+        {
+            OnUiThread(() =>
+            {
+                lstProfiles.Items.Add(_profileManager.GetProfile(e.ProfileGuid));
+                lstProfiles.SelectedItem = _profileManager.GetProfile(e.ProfileGuid);
+            });
+        }
+
+        private void ProfileDeleted(object sender, ProfileEventArgs e)
+        {
+            OnUiThread(() =>
+            {
+                var profile = lstProfiles.Items.Cast<ITransferProfile>().FirstOrDefault(p => p.ProfileGuid == e.ProfileGuid);
+                lstProfiles.Items.Remove(profile);
+            });
+        }
+
+        private void OnUiThread(Action action)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(action);
+            }
+            else
+            {
+                action();
+            }
+        }
+    }
+}

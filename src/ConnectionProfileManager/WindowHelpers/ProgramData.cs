@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+
+namespace ConnectionProfileManager.WindowHelpers
+{
+    /// <summary>
+    /// Where the program keeps its data: a folder of this name under the user's application data.
+    /// </summary>
+    public static class ProgramData
+    {
+        public const string CpmDataFolderName = "ConnectionProfileManager";
+
+        public const string ProfilesFileName = "Profiles.dat";
+
+        public const string SettingsFileName = "Settings.dat";
+
+        public static string DataFolder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), CpmDataFolderName); }
+        }
+    }
+}
