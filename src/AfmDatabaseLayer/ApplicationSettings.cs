@@ -7,11 +7,15 @@ using DSUtilities.Serializer;
 namespace AfmDatabaseLayer
 {
     [Serializable]
-    public sealed class ApplicationSettings
+    public sealed class ApplicationSettings : IApplicationSettings
     {
         public string BackupFolderLocation { get; set; }
 
         public bool ShowPassword { get; set; }
+
+        public IProxySettings ProxySettings { get; } = new ProxySettings();
+
+        public GeneralConnectionSettings GeneralConnectionSettings { get; } = new GeneralConnectionSettings();
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using ConnectionProfileManager.CreateConnectionProfile;
 using TransferProfiles;
 
 namespace ConnectionProfileManager
@@ -19,11 +20,13 @@ namespace ConnectionProfileManager
             _profileManager = profileManager;
             Text = "Connection Profile Manager";
             ClientSize = new System.Drawing.Size(480, 320);
+            AddButton("New", NewClick);
             AddButton("Remove", RemoveClick);
             Controls.Add(lstProfiles);
             Controls.Add(pnlButtons);
 
             lstProfiles.Items.AddRange(_profileManager.TransferProfiles.Cast<object>().ToArray());
+            lstProfiles.SelectedIndexChanged += (sender, e) => _profileManager.SelectedProfileGuid = SelectedProfile?.ProfileGuid;
             _profileManager.ProfileAdded += ProfileAdded;
             _profileManager.ProfileDeleted += ProfileDeleted;
             FormClosed += delegate
@@ -43,6 +46,29 @@ namespace ConnectionProfileManager
         }
 
         private ITransferProfile SelectedProfile => lstProfiles.SelectedItem as ITransferProfile;
+
+        /// <summary>
+        /// Runs the create wizard; a created profile is added and selected, and the wizard opens
+        /// again when the user asked to create another one.
+        /// </summary>
+        private void NewClick(object sender, EventArgs e)
+        {
+            CreateConnectionProfileAction action;
+            do
+            {
+                using (var wizard = new CreateConnectionProfileWizard())
+                {
+                    if (wizard.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+
+                    _profileManager.AddProfile(wizard.TransferProfile);
+                    action = wizard.CreateConnectionProfileAction;
+                }
+            }
+            while (action == CreateConnectionProfileAction.CreateAnotherProfile);
+        }
 
         private void RemoveClick(object sender, EventArgs e)
         {

@@ -243,6 +243,15 @@ namespace LocalFolderSettingsViews
             resources.ApplyResources(this, StringPool.ReadString(4331));
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Transparent;
+            // The hidden resource names leave ApplyResources nothing, so the layout is set here.
+            this.Size = new Size(400, 46);
+            this.panel.SetBounds(0, 0, 400, 46);
+            this.panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.labelFolder.SetBounds(0, 0, 400, 18);
+            this.pathTextBoxPath.SetBounds(0, 21, 310, 22);
+            this.buttonBrowse.SetBounds(315, 20, 85, 24);
+            this.labelFolder.Anchor = this.pathTextBoxPath.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.buttonBrowse.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.Controls.Add(this.panel);
             this.Name = StringPool.ReadString(16608);
             this.panel.ResumeLayout(false);

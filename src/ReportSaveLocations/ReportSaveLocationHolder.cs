@@ -25,11 +25,11 @@ namespace ReportSaveLocations {
             // Selection lists show this text, so each of the three locations maps to its own
             // localized label.
             switch (GetSaveLocation()) {
-            case ReportSaveLocation.ProfileSpecific:
+            case ReportSaveLocation.LocalMachine:
                 return LocalizedStrings.LocalizedText086();
-            case ReportSaveLocation.ProfileSpecificFolder:
+            case ReportSaveLocation.FtpServer:
                 return LocalizedStrings.LocalizedText069();
-            case ReportSaveLocation.CustomFolder:
+            case ReportSaveLocation.EmailServer:
                 return LocalizedStrings.LocalizedText025();
             // Any other enum value, such as an undefined cast integer, throws rather than showing
             // a blank entry.

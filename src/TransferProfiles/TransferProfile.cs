@@ -1,4 +1,5 @@
 using System;
+using FtpTransferCore;
 using FtpTransferCore.ClientSettings;
 
 namespace TransferProfiles
@@ -74,6 +75,18 @@ namespace TransferProfiles
             : base(name, leftFileManagerSettings, rightFileManagerSettings)
         {
         }
+
+        public IAutomatedTransferRule AutomatedTransferRule { get; set; }
+
+        public bool IsToSaveTransferReport { get; set; }
+
+        public bool IsToTurnOffComputerAfterComplete { get; set; }
+
+        public ITransferReportSettings TransferReportSettings { get; set; }
+
+        public TransferRequest.FileConflictResolution FileConflictResolution { get; set; }
+
+        public TransferRequest.FolderConflictResolution FolderConflictResolution { get; set; }
     }
 
     public sealed class ProfileEventArgs : EventArgs

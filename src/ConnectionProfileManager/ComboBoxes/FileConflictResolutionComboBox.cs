@@ -19,6 +19,7 @@ namespace ConnectionProfileManager.ComboBoxes
             Items.Add(new FileConflictResolutionComboBoxItem(TransferRequest.FileConflictResolution.DoNothing));
             Items.Add(new FileConflictResolutionComboBoxItem(TransferRequest.FileConflictResolution.ResumeTransfer));
             Items.Add(new FileConflictResolutionComboBoxItem(TransferRequest.FileConflictResolution.OverwriteAlways));
+            Items.Add(new FileConflictResolutionComboBoxItem(TransferRequest.FileConflictResolution.OverwriteIfSizeOrDateDiffers));
             Items.Add(new FileConflictResolutionComboBoxItem(TransferRequest.FileConflictResolution.Ask));
         }
         #endregion
@@ -75,6 +76,8 @@ namespace ConnectionProfileManager.ComboBoxes
                     return "Resume transfer if possible";
                 case TransferRequest.FileConflictResolution.OverwriteAlways:
                     return "Replace always";
+                case TransferRequest.FileConflictResolution.OverwriteIfSizeOrDateDiffers:
+                    return "Replace if size or date differs";
                 default:
                     // DoNothing and any value without its own case show this text.
                     return "Do nothing";

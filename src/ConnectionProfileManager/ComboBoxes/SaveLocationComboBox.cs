@@ -15,9 +15,9 @@ namespace ConnectionProfileManager.ComboBoxes
 
         private void InitializeComponent()
         {
-            Items.Add(new ReportSaveLocationHolder(ReportSaveLocation.Current));
-            Items.Add(new ReportSaveLocationHolder(ReportSaveLocation.PreviousFinished));
-            Items.Add(new ReportSaveLocationHolder(ReportSaveLocation.EveryFinished));
+            Items.Add(new ReportSaveLocationHolder(ReportSaveLocation.LocalMachine));
+            Items.Add(new ReportSaveLocationHolder(ReportSaveLocation.FtpServer));
+            Items.Add(new ReportSaveLocationHolder(ReportSaveLocation.EmailServer));
         }
         #endregion
 
@@ -31,7 +31,7 @@ namespace ConnectionProfileManager.ComboBoxes
             {
                 if (this.SelectedItem != null)
                     return ((ReportSaveLocationHolder)this.SelectedItem).GetSaveLocation();
-                return ReportSaveLocation.Current;
+                return ReportSaveLocation.LocalMachine;
             }
             set
             {

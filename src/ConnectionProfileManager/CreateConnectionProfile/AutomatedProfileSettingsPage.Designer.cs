@@ -321,7 +321,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.FileConflictComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.FileConflictComboBox, "FileConflictComboBox");
             this.FileConflictComboBox.Name = "FileConflictComboBox";
-            this.FileConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FileConflictResolution.Prompt;
+            this.FileConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FileConflictResolution.Ask;
             // 
             // FolderConflictComboBox
             // 
@@ -329,7 +329,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.FolderConflictComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.FolderConflictComboBox, "FolderConflictComboBox");
             this.FolderConflictComboBox.Name = "FolderConflictComboBox";
-            this.FolderConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FolderConflictResolution.Prompt;
+            this.FolderConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FolderConflictResolution.Ask;
             // 
             // AutomatedProfileSettingsPage
             // 

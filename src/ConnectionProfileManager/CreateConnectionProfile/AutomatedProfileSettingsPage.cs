@@ -44,11 +44,11 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         // These choices are removed so they cannot be picked on an automated profile. The defaults
         // set below must be among the remaining entries.
-        FileConflictComboBox.Remove(FtpTransferCore.TransferRequest.FileConflictResolution.Overwrite);
+        FileConflictComboBox.Remove(FtpTransferCore.TransferRequest.FileConflictResolution.OverwriteAlways);
         FolderConflictComboBox.Remove(FtpTransferCore.TransferRequest.FolderConflictResolution.Merge);
 
         FileConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FileConflictResolution.OverwriteIfSizeOrDateDiffers;
-        FolderConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FolderConflictResolution.Ignore;
+        FolderConflictComboBox.SelectedConflictResolution = FtpTransferCore.TransferRequest.FolderConflictResolution.DoNothing;
 
         CleanUpRuleOfLeft.SelectedIndex = CleanUpRuleOfRight.SelectedIndex = 0;
 

@@ -942,7 +942,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // picLeftDependent
             // 
             this.picLeftDependent.Enabled = false;
-            this.picLeftDependent.Image = ImageResources.ResourceBitmap07();
+            this.picLeftDependent.Image = ImageResources.ResourceBitmap07;
             this.picLeftDependent.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.picLeftDependent.Location = new System.Drawing.Point(30, 114);
             this.picLeftDependent.Name = StringPool.ReadString(2484);
@@ -954,7 +954,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // picRightDependent
             // 
             this.picRightDependent.Enabled = false;
-            this.picRightDependent.Image = ImageResources.ResourceBitmap04();
+            this.picRightDependent.Image = ImageResources.ResourceBitmap04;
             this.picRightDependent.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.picRightDependent.Location = new System.Drawing.Point(294, 112);
             this.picRightDependent.Name = StringPool.ReadString(2513);

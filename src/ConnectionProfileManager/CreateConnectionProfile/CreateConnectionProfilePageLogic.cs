@@ -123,7 +123,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
 		private bool RunAutomatedTransferRulesIfNoDiskSpaceIsAvailable()
 		{
-			ulong freeSpace = m_FolderValidator.GetFreeDiskSpace(Path.GetPathRoot(System.Environment.SystemDirectory));
+			ulong freeSpace = m_FolderValidator.GetFreeDiskSpace(Path.GetPathRoot(System.Environment.SystemDirectory + Path.DirectorySeparatorChar));
 
 			// 1024 * 1024 = 1,048,576 bytes, so the limit is 104,857,600 bytes; the int constant
 			// is widened to ulong in the comparison.
@@ -133,7 +133,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 			// Below the limit the page refuses to advance; the dialog result is not used.
 			if (freeSpace < HUNDRED_MEGABYTES)
 			{
-				DialogResult result = m_MessageBox.Show(string.Format(LocalizedStrings.LocalizedText077(), Path.GetPathRoot(System.Environment.SystemDirectory)),
+				DialogResult result = m_MessageBox.Show(string.Format(LocalizedStrings.LocalizedText077(), Path.GetPathRoot(System.Environment.SystemDirectory + Path.DirectorySeparatorChar)),
 												LocalizedStrings.LocalizedText078(),
 												MessageBoxButtons.OK,
 												MessageBoxIcon.Error);

@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ConnectionProfileManager.Components;
 using ConnectionProfileManager.LocalFolderSettings;
 using DSUtilities;
 using DSUtilities.Templates.Wizard;
 using Resources;
+using ResourceStrings = Resources;
 using TransferProfiles;
 
 namespace ConnectionProfileManager.CreateConnectionProfile

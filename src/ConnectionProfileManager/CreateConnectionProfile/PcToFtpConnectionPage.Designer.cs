@@ -54,18 +54,18 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
             this.topSeparationLine.LineColor = SystemColors.ControlDark;
             resources.ApplyResources(this.topSeparationLine, "topSeparationLine");
             this.topSeparationLine.Name = "topSeparationLine";
-            this.topSeparationLine.SelectedTheme = DSUtilities.Controls.Themes.ControlsTheme.LightTheme;
+            this.topSeparationLine.SelectedTheme = DSUtilities.Controls.Themes.ControlsTheme.Light;
             // 
             // titlePictureBox
             // 
-            this.titlePictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap04();
+            this.titlePictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap04;
             resources.ApplyResources(this.titlePictureBox, "titlePictureBox");
             this.titlePictureBox.Name = "titlePictureBox";
             this.titlePictureBox.TabStop = false;
             // 
             // topSeparationPictureBox
             // 
-            this.topSeparationPictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap07();
+            this.topSeparationPictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap07;
             resources.ApplyResources(this.topSeparationPictureBox, "topSeparationPictureBox");
             this.topSeparationPictureBox.Name = "topSeparationPictureBox";
             this.topSeparationPictureBox.TabStop = false;
@@ -94,7 +94,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
             this.ftpConnectionSettingsControl.PortLabelText = resources.GetString("ftpConnectionSettingsControl.PortLabelText");
             this.ftpConnectionSettingsControl.RemoteFolderPath = "";
             this.ftpConnectionSettingsControl.TestFtpConnectionButtonText = resources.GetString("ftpConnectionSettingsControl.TestFtpConnectionButtonText");
-            this.ftpConnectionSettingsControl.TransferProtocol = FtpTransferCore.FtpComponentContract.Enums.TransferProtocol.FTP;
+            this.ftpConnectionSettingsControl.TransferProtocol = FtpTransferCore.FtpComponentContract.Enums.TransferProtocol.Ftp;
             this.ftpConnectionSettingsControl.UsePassiveModeCheckboxText = resources.GetString("ftpConnectionSettingsControl.UsePassiveModeCheckboxText");
             this.ftpConnectionSettingsControl.UserName = "";
             this.ftpConnectionSettingsControl.UserNameLabelText = resources.GetString("ftpConnectionSettingsControl.UserNameLabelText");

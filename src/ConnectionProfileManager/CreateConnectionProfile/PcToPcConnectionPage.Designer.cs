@@ -54,18 +54,18 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
             this.topSeparationLine.LineColor = System.Drawing.SystemColors.ControlDark;
             resources.ApplyResources(this.topSeparationLine, "topSeparationLine");
             this.topSeparationLine.Name = "topSeparationLine";
-            this.topSeparationLine.SelectedTheme = DSUtilities.Controls.Themes.ControlsTheme.LightTheme;
+            this.topSeparationLine.SelectedTheme = DSUtilities.Controls.Themes.ControlsTheme.Light;
             // 
             // titlePictureBox
             // 
-            this.titlePictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap07();
+            this.titlePictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap07;
             resources.ApplyResources(this.titlePictureBox, "titlePictureBox");
             this.titlePictureBox.Name = "titlePictureBox";
             this.titlePictureBox.TabStop = false;
             // 
             // topSeparationPictureBox
             // 
-            this.topSeparationPictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap07();
+            this.topSeparationPictureBox.Image = (Image)global::Properties.ImageResources.ResourceBitmap07;
             resources.ApplyResources(this.topSeparationPictureBox, "topSeparationPictureBox");
             this.topSeparationPictureBox.Name = "topSeparationPictureBox";
             this.topSeparationPictureBox.TabStop = false;

@@ -4,10 +4,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using ObraNor;
-using ObraNor.Controls;
-using ObraNor.Controls.Themes;
-using ObraNor.IO;
+using DSUtilities;
+using DSUtilities.Controls;
+using DSUtilities.Controls.Themes;
+using DSUtilities.IO;
 
 using Localization;
 using Resources;
@@ -457,7 +457,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         private FtpTransferCore.FtpComponentContract.Enums.FtpMode GetFtpMode()
         {
-            return ftpConnectionSettingsControl.IsPassiveMode ? FtpTransferCore.FtpComponentContract.Enums.FtpMode.ClientIsPassive : FtpTransferCore.FtpComponentContract.Enums.FtpMode.ClientIsActive;
+            return ftpConnectionSettingsControl.IsPassiveMode ? FtpTransferCore.FtpComponentContract.Enums.FtpMode.Passive : FtpTransferCore.FtpComponentContract.Enums.FtpMode.Active;
         }
 
         private string GetFtpPath()
@@ -534,7 +534,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.resetButton = new System.Windows.Forms.Button();
             this.descriptionLabel=new System.Windows.Forms.Label();
             this.outputWhenComboBox=new System.Windows.Forms.ComboBox();
-            this.saveReportGroupLine=new ObraNor.Controls.GroupLine();
+            this.saveReportGroupLine=new DSUtilities.Controls.GroupLine();
             this.saveReportToFolderLabel=new System.Windows.Forms.Label();
             this.saveReportToLabel=new System.Windows.Forms.Label();
             this.outputWhenLabel=new System.Windows.Forms.Label();
@@ -548,10 +548,10 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.connectionSecurityComboBox=new ConnectionProfileManager.ComboBoxes.ConnectionSecurityComboBox();
             this.checkEmailSettingsButton=new System.Windows.Forms.Button();
             this.subjectTextBox=new System.Windows.Forms.TextBox();
-            this.mailServerPortTextBox=new ObraNor.Controls.PortTextBox();
+            this.mailServerPortTextBox=new DSUtilities.Controls.PortTextBox();
             this.mailServerTextBox=new System.Windows.Forms.TextBox();
-            this.toTextBox=new ObraNor.Controls.BalloonToolTipTextBox();
-            this.fromTextBox=new ObraNor.Controls.BalloonToolTipTextBox();
+            this.toTextBox=new DSUtilities.Controls.BalloonToolTipTextBox();
+            this.fromTextBox=new DSUtilities.Controls.BalloonToolTipTextBox();
             this.outgoingMailServerLabel=new System.Windows.Forms.Label();
             this.subjectLabel=new System.Windows.Forms.Label();
             this.toLabel=new System.Windows.Forms.Label();
@@ -560,7 +560,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.mailServerPortLabel=new System.Windows.Forms.Label();
             this.fromLabel=new System.Windows.Forms.Label();
             this.localMachinePanel=new System.Windows.Forms.Panel();
-            this.savePathTextBox=new ObraNor.Controls.PathTextBox();
+            this.savePathTextBox=new DSUtilities.Controls.PathTextBox();
             this.browseButton=new System.Windows.Forms.Button();
             this.savePathLabel=new System.Windows.Forms.Label();
             this.ftpServerPanel=new System.Windows.Forms.Panel();
@@ -568,9 +568,9 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.overwritePanel=new System.Windows.Forms.Panel();
             this.overwriteReportsRadioButton=new System.Windows.Forms.RadioButton();
             this.newReportRadioButton=new System.Windows.Forms.RadioButton();
-            this.overwriteGroupLine=new ObraNor.Controls.GroupLine();
+            this.overwriteGroupLine=new DSUtilities.Controls.GroupLine();
             this.overwriteLabel=new System.Windows.Forms.Label();
-            this.mailServerInfoTip=new ObraNor.Controls.InfoTip();
+            this.mailServerInfoTip=new DSUtilities.Controls.InfoTip();
             this.saveLocationComboBox=new ConnectionProfileManager.ComboBoxes.SaveLocationComboBox();
             this.buttonPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -720,7 +720,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.saveReportGroupLine.LineColor=System.Drawing.SystemColors.ControlDark;
             this.saveReportGroupLine.Location=new System.Drawing.Point(139, 111);
             this.saveReportGroupLine.Name="saveReportGroupLine";
-            this.saveReportGroupLine.SelectedTheme=ObraNor.Controls.Themes.ControlsTheme.Theme1;
+            this.saveReportGroupLine.SelectedTheme=DSUtilities.Controls.Themes.ControlsTheme.Theme1;
             this.saveReportGroupLine.Size=new System.Drawing.Size(398, 2);
             this.saveReportGroupLine.TabIndex=17;
             // 
@@ -990,8 +990,8 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.savePathTextBox.Name="savePathTextBox";
             this.savePathTextBox.Size=new System.Drawing.Size(381, 20);
             this.savePathTextBox.TabIndex=6;
-            this.savePathTextBox.ToolTipPosition=ObraNor.Controls.ToolTipPosition.Top;
-            this.savePathTextBox.ValidationType=ObraNor.Controls.ValidationType.PathOnly;
+            this.savePathTextBox.ToolTipPosition=DSUtilities.Controls.ToolTipPosition.Top;
+            this.savePathTextBox.ValidationType=DSUtilities.Controls.ValidationType.PathOnly;
             this.savePathTextBox.TextChanged+=new System.EventHandler(this.textBox_TextChanged);
             this.savePathTextBox.Leave+=new System.EventHandler(this.savePathTextBox_Leave);
             // 
@@ -1100,7 +1100,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.overwriteGroupLine.LineColor=System.Drawing.SystemColors.ControlDark;
             this.overwriteGroupLine.Location=new System.Drawing.Point(148, 11);
             this.overwriteGroupLine.Name="overwriteGroupLine";
-            this.overwriteGroupLine.SelectedTheme=ObraNor.Controls.Themes.ControlsTheme.Theme1;
+            this.overwriteGroupLine.SelectedTheme=DSUtilities.Controls.Themes.ControlsTheme.Theme1;
             this.overwriteGroupLine.Size=new System.Drawing.Size(365, 2);
             this.overwriteGroupLine.TabIndex=1;
             // 
@@ -1198,12 +1198,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private System.Windows.Forms.Panel overwritePanel;
         private System.Windows.Forms.RadioButton overwriteReportsRadioButton;
         private System.Windows.Forms.RadioButton newReportRadioButton;
-        private ObraNor.Controls.GroupLine overwriteGroupLine;
+        private DSUtilities.Controls.GroupLine overwriteGroupLine;
         private System.Windows.Forms.Label overwriteLabel;
         private System.Windows.Forms.Label descriptionLabel;
         private ConnectionProfileManager.ComboBoxes.SaveLocationComboBox saveLocationComboBox;
         private System.Windows.Forms.ComboBox outputWhenComboBox;
-        private ObraNor.Controls.GroupLine saveReportGroupLine;
+        private DSUtilities.Controls.GroupLine saveReportGroupLine;
         private System.Windows.Forms.Label saveReportToFolderLabel;
         private System.Windows.Forms.Label saveReportToLabel;
         private System.Windows.Forms.Label outputWhenLabel;
@@ -1212,14 +1212,14 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private System.Windows.Forms.Label mailPasswordLabel;
         private System.Windows.Forms.Label mailUserNameLabel;
         private System.Windows.Forms.CheckBox requiresAuthenticationCheckBox;
-        private ObraNor.Controls.InfoTip mailServerInfoTip;
+        private DSUtilities.Controls.InfoTip mailServerInfoTip;
         private ConnectionProfileManager.ComboBoxes.ConnectionSecurityComboBox connectionSecurityComboBox;
         private System.Windows.Forms.Button checkEmailSettingsButton;
         private System.Windows.Forms.TextBox subjectTextBox;
-        private ObraNor.Controls.PortTextBox mailServerPortTextBox;
+        private DSUtilities.Controls.PortTextBox mailServerPortTextBox;
         private System.Windows.Forms.TextBox mailServerTextBox;
-        private ObraNor.Controls.BalloonToolTipTextBox toTextBox;
-        private ObraNor.Controls.BalloonToolTipTextBox fromTextBox;
+        private DSUtilities.Controls.BalloonToolTipTextBox toTextBox;
+        private DSUtilities.Controls.BalloonToolTipTextBox fromTextBox;
         private System.Windows.Forms.Label outgoingMailServerLabel;
         private System.Windows.Forms.Label subjectLabel;
         private System.Windows.Forms.Label toLabel;
@@ -1228,7 +1228,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private System.Windows.Forms.Label mailServerPortLabel;
         private System.Windows.Forms.Label fromLabel;
         private System.Windows.Forms.Button resetButton;
-        private ObraNor.Controls.PathTextBox savePathTextBox;
+        private DSUtilities.Controls.PathTextBox savePathTextBox;
         private System.Windows.Forms.TextBox mailPasswordTextBox;
     }
 }

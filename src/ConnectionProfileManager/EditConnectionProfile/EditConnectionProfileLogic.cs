@@ -184,7 +184,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
                 if (!IsDiskSpaceAvailable())
                 {
                     _messageBox.Show(
-                        $"No disk space available.\n\nAllocate 100 MB or more on {Path.GetPathRoot(Environment.SystemDirectory)} and try again."
+                        $"No disk space available.\n\nAllocate 100 MB or more on {Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar)} and try again."
                         , "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -504,7 +504,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             const UInt64 sizeInBytes = 104857600;
             // Free space is measured on the root of the system drive, e.g. "C:\" for
             // "C:\Windows\system32", not on the drives of the chosen folders.
-            UInt64 freeDiskSpace = _directoryValidator.GetFreeDiskSpace(Path.GetPathRoot(Environment.SystemDirectory));
+            UInt64 freeDiskSpace = _directoryValidator.GetFreeDiskSpace(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar));
             return freeDiskSpace > sizeInBytes;
 
         }

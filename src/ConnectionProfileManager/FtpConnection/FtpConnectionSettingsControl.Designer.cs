@@ -116,7 +116,7 @@ namespace ConnectionProfileManager.FtpConnection
             resources.ApplyResources(this.remoteFolderTextBox, "remoteFolderTextBox");
             this.remoteFolderTextBox.Name = "remoteFolderTextBox";
             this.remoteFolderTextBox.ReadOnly = true;
-            this.remoteFolderTextBox.ValidationType = DSUtilities.Controls.ValidationType.FolderPath;
+            this.remoteFolderTextBox.ValidationType = DSUtilities.Controls.ValidationType.Folder;
             // 
             // folderOnFtpMachineLabel
             // 

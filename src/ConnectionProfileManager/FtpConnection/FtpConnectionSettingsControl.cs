@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DSUtilities;
-using DSUtilities.FilePathValidator;
 using FtpTransferCore.ClientSettings;
 using FtpTransferCore.FtpComponentContract.Enums;
 
@@ -645,14 +644,14 @@ namespace ConnectionProfileManager.FtpConnection
         {
             switch (transferProtocol)
             {
-                case TransferProtocol.FTP:
+                case TransferProtocol.Ftp:
                     this.transferProtocolComboBox.SelectedIndex = 0;
                     break;
-                case TransferProtocol.SFTP:
-                    this.transferProtocolComboBox.SelectedIndex = 1;
-                    break;
-                case TransferProtocol.FTPS:
+                case TransferProtocol.Sftp:
                     this.transferProtocolComboBox.SelectedIndex = 2;
+                    break;
+                case TransferProtocol.FtpWithTls:
+                    this.transferProtocolComboBox.SelectedIndex = 1;
                     break;
             }
         }
@@ -666,13 +665,13 @@ namespace ConnectionProfileManager.FtpConnection
             switch (this.transferProtocolComboBox.SelectedIndex)
             {
                 case 0:
-                    return TransferProtocol.FTP;
+                    return TransferProtocol.Ftp;
                 case 1:
-                    return TransferProtocol.SFTP;
+                    return TransferProtocol.FtpWithTls;
                 case 2:
-                    return TransferProtocol.FTPS;
+                    return TransferProtocol.Sftp;
                 default:
-                    return TransferProtocol.FTP;
+                    return TransferProtocol.Ftp;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using AfmDatabaseLayer;
 using FtpTransferCore.FtpComponentContract;
 using FtpTransferCore.FtpComponentContract.Enums;
 
@@ -35,6 +36,10 @@ namespace FtpTransferCore.ClientSettings
         public SslMode SslMode { get; set; }
 
         public FtpMode Mode { get; set; }
+
+        public IProxySettings ProxySetting { get; set; }
+
+        public int ServerResponseTimeout { get; set; }
 
         public IFtpConnectionSettings Clone()
         {

@@ -1,3 +1,4 @@
+using AfmDatabaseLayer;
 using FtpTransferCore.FtpComponentContract.Enums;
 
 namespace FtpTransferCore.FtpComponentContract
@@ -22,6 +23,13 @@ namespace FtpTransferCore.FtpComponentContract
         SslMode SslMode { get; set; }
 
         FtpMode Mode { get; set; }
+
+        IProxySettings ProxySetting { get; set; }
+
+        /// <summary>
+        /// Seconds to wait for the server's answer.
+        /// </summary>
+        int ServerResponseTimeout { get; set; }
 
         IFtpConnectionSettings Clone();
     }

@@ -1,0 +1,235 @@
+// Stand-in for the wizard templates of the maker's utility library (DSUtilities): the page
+// contracts, the page base class and the wizard form that hosts the pages. The hidden resource
+// names leave ApplyResources nothing to lay out, so the template lays its own controls out in code.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DSUtilities.Templates.Wizard
+{
+    public interface IPageData
+    {
+    }
+
+    public interface IPageNavigator
+    {
+        IPage MoveNext();
+
+        IPage MoveBack();
+    }
+
+    public enum PageStatus
+    {
+        Incomplete,
+        Complete,
+        Checking,
+        Success,
+        Failed,
+        Cancelled
+    }
+
+    public sealed class PageStatusChangedEventArgs : EventArgs
+    {
+        public PageStatusChangedEventArgs(PageStatus newStatus)
+        {
+            NewStatus = newStatus;
+        }
+
+        public PageStatus NewStatus { get; }
+    }
+
+    public interface IPage
+    {
+        IPageNavigator PageNavigator { get; }
+
+        bool ValidatePage();
+
+        IPageData GetPageData();
+
+        event EventHandler<PageStatusChangedEventArgs> PageStatusChanged;
+    }
+
+    public interface IWizard
+    {
+        IPage CurrentPage { get; }
+
+        void AddPage(IPage page);
+
+        void ShowPage(IPage page);
+
+        IPage GetPage(Type pageType);
+
+        IPageData GetPageData(Type pageType);
+    }
+
+    /// <summary>
+    /// A wizard page: the wizard shows it, asks it to validate and hands on its data.
+    /// </summary>
+    public class Page : UserControl, IPage
+    {
+        public virtual IPageNavigator PageNavigator => null;
+
+        public event EventHandler<PageStatusChangedEventArgs> PageStatusChanged;
+
+        public virtual bool ValidatePage()
+        {
+            return true;
+        }
+
+        public virtual IPageData GetPageData()
+        {
+            return null;
+        }
+
+        public void HidePage()
+        {
+            Visible = false;
+            OnPageHidden();
+        }
+
+        internal void ShowPage()
+        {
+            Visible = true;
+            BringToFront();
+            OnPageShown();
+        }
+
+        protected virtual void OnPageShown()
+        {
+        }
+
+        protected virtual void OnPageHidden()
+        {
+        }
+
+        protected void RaisePageStatusChangedEvent(PageStatus newStatus)
+        {
+            PageStatusChanged?.Invoke(this, new PageStatusChangedEventArgs(newStatus));
+        }
+    }
+
+    /// <summary>
+    /// Keeps the pages of a wizard in the order they were added and shows one at a time in a
+    /// container.
+    /// </summary>
+    internal sealed class PageHost
+    {
+        private readonly List<IPage> _pages = new List<IPage>();
+
+        public Control Container { get; set; }
+
+        public IPage CurrentPage { get; private set; }
+
+        public void AddPage(IPage page)
+        {
+            var control = (Control)page;
+            control.Visible = false;
+            control.Dock = DockStyle.Fill;
+            Container.Controls.Add(control);
+            _pages.Add(page);
+        }
+
+        public void ShowPage(IPage page)
+        {
+            if (page == null || page == CurrentPage)
+            {
+                return;
+            }
+
+            (CurrentPage as Page)?.HidePage();
+            CurrentPage = page;
+            if (page is Page wizardPage)
+            {
+                wizardPage.ShowPage();
+            }
+            else
+            {
+                ((Control)page).Visible = true;
+            }
+        }
+
+        public IPage GetPage(Type pageType)
+        {
+            return _pages.FirstOrDefault(p => p.GetType() == pageType);
+        }
+
+        public IPage Move(Func<IPageNavigator, IPage> move, bool validate)
+        {
+            if (CurrentPage == null || (validate && !CurrentPage.ValidatePage()))
+            {
+                return CurrentPage;
+            }
+
+            var page = move(CurrentPage.PageNavigator);
+            ShowPage(page);
+            return page;
+        }
+    }
+
+    /// <summary>
+    /// A wizard form: the main instruction on top, the pages in pnlBase, and Back, Next, Finish and
+    /// Cancel in pnlBottomButtons.
+    /// </summary>
+    public class WizardTemplate : Form, IWizard
+    {
+        private readonly PageHost _host = new PageHost();
+
+        protected Label lblMainInstruction;
+        protected Panel pnlBase;
+        protected Panel pnlBottomButtons;
+        protected Button btnBack;
+        protected Button btnNext;
+        protected Button btnFinish;
+        protected Button btnCancel;
+
+        public WizardTemplate()
+        {
+            lblMainInstruction = new Label { Dock = DockStyle.Top, Height = 32, Padding = new Padding(8, 8, 8, 0), Font = new Font(Font.FontFamily, 11f) };
+            pnlBase = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+            pnlBottomButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, Padding = new Padding(6) };
+            btnBack = new Button { Text = "< Back", AutoSize = true };
+            btnNext = new Button { Text = "Next >", AutoSize = true };
+            btnFinish = new Button { Text = "Finish", AutoSize = true, Visible = false };
+            btnCancel = new Button { Text = "Cancel", AutoSize = true, DialogResult = DialogResult.Cancel };
+            pnlBottomButtons.Controls.AddRange(new Control[] { btnBack, btnNext, btnFinish, btnCancel });
+            btnBack.Click += (sender, e) => btnBack_Click(sender, e);
+            btnNext.Click += (sender, e) => btnNext_Click(sender, e);
+            Controls.Add(pnlBase);
+            Controls.Add(lblMainInstruction);
+            Controls.Add(pnlBottomButtons);
+            CancelButton = btnCancel;
+            ClientSize = new Size(600, 480);
+            StartPosition = FormStartPosition.CenterScreen;
+            _host.Container = pnlBase;
+        }
+
+        public IPage CurrentPage => _host.CurrentPage;
+
+        public void AddPage(IPage page) => _host.AddPage(page);
+
+        public void ShowPage(IPage page) => _host.ShowPage(page);
+
+        public IPage GetPage(Type pageType) => _host.GetPage(pageType);
+
+        public IPageData GetPageData(Type pageType) => GetPage(pageType)?.GetPageData();
+
+        /// <summary>
+        /// Validates the current page, asks its navigator for the next page and shows it.
+        /// </summary>
+        public IPage MoveNext() => _host.Move(navigator => navigator.MoveNext(), true);
+
+        public IPage MoveBack() => _host.Move(navigator => navigator.MoveBack(), false);
+
+        protected virtual void btnNext_Click(object sender, EventArgs e)
+        {
+            MoveNext();
+        }
+
+        protected virtual void btnBack_Click(object sender, EventArgs e)
+        {
+            MoveBack();
+        }
+    }
+}
