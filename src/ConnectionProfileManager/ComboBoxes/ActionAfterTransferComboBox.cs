@@ -15,6 +15,7 @@ namespace ConnectionProfileManager.ComboBoxes
         private void InitializeComponent()
         {
             Items.Add(new ActionAfterTransferItem(ActionAfterTransfer.DoNothing));
+            Items.Add(new ActionAfterTransferItem(ActionAfterTransfer.Move));
             Items.Add(new ActionAfterTransferItem(ActionAfterTransfer.Delete));
         }
         #endregion

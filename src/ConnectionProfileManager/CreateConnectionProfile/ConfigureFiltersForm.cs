@@ -224,7 +224,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
             // The text is passed as both key and display text, which the duplicate checks above
             // depend on.
-            ListViewItem directoryItem = lstDataEncryption.Items.Add(directoryName, directoryName);
+            ListViewItem directoryItem = lstDataEncryption.Items.Add(directoryName, directoryName, -1);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // in both lists.
             if (IsDataDirectoryExists(fileName) || IsAuthenticityDirectoryExists(fileName))
                 return;
-            lstAuthenticationEncryption.Items.Add(fileName, fileName);
+            lstAuthenticationEncryption.Items.Add(fileName, fileName, -1);
         }
 
         /// <summary>
@@ -874,6 +874,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // 
             // contextRemove
             // 
+            this.contextRemove.Items.Add(this.tlsRemove);
             this.contextRemove.Name = StringPool.ReadString(2092);
             this.contextRemove.Size = new System.Drawing.Size(61, 4);
             // 

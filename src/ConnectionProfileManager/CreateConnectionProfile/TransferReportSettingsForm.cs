@@ -416,7 +416,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
                 LocalPath = GetLocalPath(),
                 FtpConnectionSettings = GetFtpConnectionSettings(),
                 FtpPath = GetFtpPath(),
-                IsToOverwriteReports = newReportRadioButton.Checked,
+                IsToOverwriteReports = overwriteReportsRadioButton.Checked,
                 EmailSettings = GetEmailSettings()
             };
 
