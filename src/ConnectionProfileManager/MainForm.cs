@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ConnectionProfileManager.CreateConnectionProfile;
+using ConnectionProfileManager.EditConnectionProfile;
 using TransferProfiles;
 
 namespace ConnectionProfileManager
@@ -21,6 +22,7 @@ namespace ConnectionProfileManager
             Text = "Connection Profile Manager";
             ClientSize = new System.Drawing.Size(480, 320);
             AddButton("New", NewClick);
+            AddButton("Edit", EditClick);
             AddButton("Remove", RemoveClick);
             Controls.Add(lstProfiles);
             Controls.Add(pnlButtons);
@@ -68,6 +70,31 @@ namespace ConnectionProfileManager
                 }
             }
             while (action == CreateConnectionProfileAction.CreateAnotherProfile);
+
+            if (action == CreateConnectionProfileAction.DisplayProfileProperties)
+            {
+                EditClick(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// Opens the selected profile's properties; the list shows a changed name once they are
+        /// saved.
+        /// </summary>
+        private void EditClick(object sender, EventArgs e)
+        {
+            if (SelectedProfile == null)
+            {
+                return;
+            }
+
+            using (var form = new EditTransferProfileForm(SelectedProfile))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK && form.IsProfileEdited)
+                {
+                    lstProfiles.Items[lstProfiles.SelectedIndex] = SelectedProfile;
+                }
+            }
         }
 
         private void RemoveClick(object sender, EventArgs e)

@@ -23,6 +23,24 @@ namespace DSUtilities.CustomMessageBox
         No
     }
 
+    /// <summary>
+    /// A question answered with Yes or No.
+    /// </summary>
+    public sealed class YesNoMsgBox
+    {
+        private readonly CustomMessageBox _messageBox;
+
+        public YesNoMsgBox(string message, string title, MessageBoxIcon icon)
+        {
+            _messageBox = new CustomMessageBox { Message = message, Title = title, MessageBoxIcon = icon, DialogButtons = CustomMessageBoxButtons.YesNo };
+        }
+
+        public CustomDialogResult ShowDialog()
+        {
+            return _messageBox.ShowDialog();
+        }
+    }
+
     public sealed class CustomMessageBox
     {
         public string Title { get; set; }
@@ -32,11 +50,6 @@ namespace DSUtilities.CustomMessageBox
         public MessageBoxIcon MessageBoxIcon { get; set; }
 
         public CustomMessageBoxButtons DialogButtons { get; set; } = CustomMessageBoxButtons.OK;
-
-        public static CustomMessageBox YesNoMsgBox(string message, string title, MessageBoxIcon icon)
-        {
-            return new CustomMessageBox { Message = message, Title = title, MessageBoxIcon = icon, DialogButtons = CustomMessageBoxButtons.YesNo };
-        }
 
         public CustomDialogResult ShowDialog()
         {

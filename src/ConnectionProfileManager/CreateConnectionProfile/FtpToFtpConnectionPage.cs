@@ -8,7 +8,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
     }
 
     /// <summary>
-    /// Wizard page with the FTP settings of the source server above those of the destination.
+    /// Wizard page with the FTP settings of the source server beside those of the destination.
     /// </summary>
     public sealed class FtpToFtpConnectionPage : Page, IFtpToFtpConnectionPage {
         private readonly IPageNavigator _pageNavigator;
@@ -22,7 +22,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
 
             sourceFtpConnectionSettingsControl = new FtpConnectionSettingsControl { IsSource = true, Location = new Point(8, 4) };
             destinationFtpConnectionSettingsControl = new FtpConnectionSettingsControl { IsSource = false };
-            destinationFtpConnectionSettingsControl.Location = new Point(8, sourceFtpConnectionSettingsControl.Bottom + 8);
+            destinationFtpConnectionSettingsControl.Location = new Point(sourceFtpConnectionSettingsControl.Right + 20, 4);
             sourceFtpConnectionSettingsControl.ClearErrorProvidersRequested += (sender, e) => ClearErrorProviders();
             destinationFtpConnectionSettingsControl.ClearErrorProvidersRequested += (sender, e) => ClearErrorProviders();
             Controls.Add(sourceFtpConnectionSettingsControl);

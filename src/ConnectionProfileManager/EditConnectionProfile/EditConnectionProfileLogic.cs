@@ -66,7 +66,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         {
             switch (folderType)
             {
-                case FolderType.Local:
+                case FolderType.ProfileTransferLocalFolder:
                     // The caption depends on which control is enabled on the other side, since
                     // exactly one of each pair is enabled at any time.
                     if (_editConnectionProfileForm.DestinationLocalFolderSettingsControl.Enabled)
@@ -88,7 +88,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
                     BringLocalFolderToFrontLeft();
                     _editConnectionProfileForm.SourceLocalFolderSettingsControl.FocusFolderPath();
                     break;
-                case FolderType.Ftp:
+                case FolderType.ProfileTransferFtp:
                     if (_editConnectionProfileForm.DestinationLocalFolderSettingsControl.Enabled)
                     {
                         SetCaptionsFtpToLocal();
@@ -118,7 +118,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         {
             switch (folderType)
             {
-                case FolderType.Local:
+                case FolderType.ProfileTransferLocalFolder:
                     if (_editConnectionProfileForm.SourceLocalFolderSettingsControl.Enabled)
                     {
                         SetCaptionsLocalToLocal();
@@ -138,7 +138,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
                     BringLocalFolderToFrontRight();
                     _editConnectionProfileForm.DestinationLocalFolderSettingsControl.FocusFolderPath();
                     break;
-                case FolderType.Ftp:
+                case FolderType.ProfileTransferFtp:
                     if (_editConnectionProfileForm.SourceLocalFolderSettingsControl.Enabled)
                     {
                         SetCaptionsLocalToFtp();

@@ -170,12 +170,12 @@ namespace ConnectionProfileManager.EditConnectionProfile
 
         private void DetermineItemSelectedIndex(ToolStripItemClickedEventArgs e)
         {
-            if (e.ClickedItem.Text.StartsWith("&Table Oriented"))
+            if (e.ClickedItem.Text.StartsWith("FTP"))
             {
                 selectedIndex = 0;
                 return;
             }
-            if (e.ClickedItem.Text.StartsWith("&xFTP"))
+            if (e.ClickedItem.Text.StartsWith("Local"))
                 selectedIndex = 1;
         }
 

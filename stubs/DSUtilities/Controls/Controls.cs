@@ -124,7 +124,8 @@ namespace DSUtilities.Controls
 namespace DSUtilities.Templates
 {
     /// <summary>
-    /// A dialog with a heading, a scrolling control area and a command area for its buttons.
+    /// A dialog with a control area that starts with its heading, and a command area for its
+    /// buttons.
     /// </summary>
     public class ThemedFormTemplate : Form
     {
@@ -134,7 +135,7 @@ namespace DSUtilities.Templates
 
         public ThemedFormTemplate()
         {
-            Controls.Add(lblHeading);
+            pnlControlArea.Controls.Add(lblHeading);
             Controls.Add(pnlControlArea);
             Controls.Add(pnlCommandArea);
         }

@@ -200,7 +200,7 @@ namespace DSUtilities.Templates.Wizard
             Controls.Add(lblMainInstruction);
             Controls.Add(pnlBottomButtons);
             CancelButton = btnCancel;
-            ClientSize = new Size(600, 480);
+            ClientSize = new Size(700, 480);
             StartPosition = FormStartPosition.CenterScreen;
             _host.Container = pnlBase;
         }
