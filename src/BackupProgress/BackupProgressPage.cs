@@ -128,7 +128,7 @@ namespace BackupProgress
         /// </summary>
         protected override void OnPageShown()
         {
-            RaisePageStatusChangedEvent(PageStatus.UserCannotNavigateOrCancel);
+            RaisePageStatusChangedEvent(PageStatus.Checking);
 
             // BackupLocation, BackupFileName and SelectedProfiles must be set before this runs, or
             // Path.Combine or Count throws.
@@ -332,7 +332,7 @@ namespace BackupProgress
                 HandleBackupSuccess();
                 // The folder is remembered only after a successful backup.
                 ApplicationSettingsManager.Instance.ApplicationSettings.BackupFolderLocation = pageData.BackupLocation;
-                RaisePageStatusChangedEvent(PageStatus.OK);
+                RaisePageStatusChangedEvent(PageStatus.Success);
             }
             else
             {
@@ -372,7 +372,7 @@ namespace BackupProgress
             ProgressBarNative.SendMessage(backupProgressBar.Handle, ProgressBarSetStateMessage, new IntPtr(ProgressBarErrorState), IntPtr.Zero);
             labelBackupFail.Visible = true;
             labelPleaseWait.Visible = false;
-            RaisePageStatusChangedEvent(PageStatus.UserCanControl);
+            RaisePageStatusChangedEvent(PageStatus.Failed);
         }
 
         /// <summary>

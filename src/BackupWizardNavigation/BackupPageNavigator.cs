@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using DSUtilities.Templates;
-using DSUtilities.Helpers;
-using DSUtilities.Application;
 using DSUtilities.Templates.Wizard;
 using BackupWizardPages;
 using BackupProgress;

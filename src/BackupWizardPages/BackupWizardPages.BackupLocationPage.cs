@@ -268,7 +268,7 @@ namespace BackupWizardPages
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ApplyDirectoryValidationResult(DirectoryValidationResult directoryValidationResult)
         {
-            if (directoryValidationResult.DirectoryValidationResultType == DirectoryValidationResultType.Successful)
+            if (directoryValidationResult.DirectoryValidationResultType == DirectoryValidationResultType.Valid)
             {
                 // The text is replaced with the path the validator returns, so later steps and the
                 // saved setting use that form rather than what was typed.

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ConnectionProfileManager.CreateConnectionProfile;
 using ConnectionProfileManager.EditConnectionProfile;
+using ConnectionProfileManager.ExportProfiles;
 using TransferProfiles;
 
 namespace ConnectionProfileManager
@@ -24,6 +25,7 @@ namespace ConnectionProfileManager
             AddButton("New", NewClick);
             AddButton("Edit", EditClick);
             AddButton("Remove", RemoveClick);
+            AddButton("Back up", (sender, e) => ShowDialog(new ExportWizard()));
             Controls.Add(lstProfiles);
             Controls.Add(pnlButtons);
 
@@ -121,6 +123,14 @@ namespace ConnectionProfileManager
                 var profile = lstProfiles.Items.Cast<ITransferProfile>().FirstOrDefault(p => p.ProfileGuid == e.ProfileGuid);
                 lstProfiles.Items.Remove(profile);
             });
+        }
+
+        private void ShowDialog(Form form)
+        {
+            using (form)
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void OnUiThread(Action action)

@@ -20,6 +20,18 @@ namespace DSUtilities.Templates.Wizard
         IPage MoveBack();
     }
 
+    /// <summary>
+    /// A navigator that finds its pages through the wizard it belongs to.
+    /// </summary>
+    public abstract class PageNavigator : IPageNavigator
+    {
+        protected Wizard Wizard { get; set; }
+
+        public abstract IPage MoveNext();
+
+        public abstract IPage MoveBack();
+    }
+
     public enum PageStatus
     {
         Incomplete,
@@ -43,6 +55,8 @@ namespace DSUtilities.Templates.Wizard
     public interface IPage
     {
         IPageNavigator PageNavigator { get; }
+
+        void HidePage();
 
         bool ValidatePage();
 
@@ -91,9 +105,26 @@ namespace DSUtilities.Templates.Wizard
 
         internal void ShowPage()
         {
-            Visible = true;
+            Enabled = Visible = true;
             BringToFront();
             OnPageShown();
+        }
+
+        /// <summary>
+        /// A page whose layout is hidden (every control still at the origin) stacks its controls
+        /// from the top.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Controls.Count > 1 && Controls.Cast<Control>().All(c => c.Location == Point.Empty))
+            {
+                foreach (Control control in Controls)
+                {
+                    control.Dock = DockStyle.Top;
+                }
+            }
+
+            base.OnLoad(e);
         }
 
         protected virtual void OnPageShown()
@@ -122,6 +153,9 @@ namespace DSUtilities.Templates.Wizard
 
         public IPage CurrentPage { get; private set; }
 
+        /// <summary>
+        /// The first page added is shown at once.
+        /// </summary>
         public void AddPage(IPage page)
         {
             var control = (Control)page;
@@ -129,6 +163,10 @@ namespace DSUtilities.Templates.Wizard
             control.Dock = DockStyle.Fill;
             Container.Controls.Add(control);
             _pages.Add(page);
+            if (CurrentPage == null)
+            {
+                ShowPage(page);
+            }
         }
 
         public void ShowPage(IPage page)
@@ -138,7 +176,7 @@ namespace DSUtilities.Templates.Wizard
                 return;
             }
 
-            (CurrentPage as Page)?.HidePage();
+            CurrentPage?.HidePage();
             CurrentPage = page;
             if (page is Page wizardPage)
             {
@@ -165,6 +203,66 @@ namespace DSUtilities.Templates.Wizard
             var page = move(CurrentPage.PageNavigator);
             ShowPage(page);
             return page;
+        }
+    }
+
+    /// <summary>
+    /// A wizard form whose own controls are made by the derived form: on load, its label goes to
+    /// the top, the panel holding its buttons to the bottom (buttons to the right), and the other
+    /// panel, the page container, fills the rest.
+    /// </summary>
+    public class Wizard : Form, IWizard
+    {
+        private readonly PageHost _host = new PageHost();
+
+        public Control PageContainer
+        {
+            get => _host.Container;
+            set => _host.Container = value;
+        }
+
+        public IPage CurrentPage => _host.CurrentPage;
+
+        public void AddPage(IPage page) => _host.AddPage(page);
+
+        public void ShowPage(IPage page) => _host.ShowPage(page);
+
+        public IPage GetPage(Type pageType) => _host.GetPage(pageType);
+
+        public IPageData GetPageData(Type pageType) => GetPage(pageType)?.GetPageData();
+
+        public IPage MoveNext() => _host.Move(navigator => navigator.MoveNext(), true);
+
+        public IPage MoveBack() => _host.Move(navigator => navigator.MoveBack(), false);
+
+        protected override void OnLoad(EventArgs e)
+        {
+            ClientSize = new Size(640, 460);
+            foreach (Control control in Controls)
+            {
+                var buttons = control.Controls.OfType<Button>().ToList();
+                if (control is Label)
+                {
+                    control.Dock = DockStyle.Top;
+                    control.Height = 40;
+                    control.Font = new Font(control.Font.FontFamily, 12f);
+                }
+                else if (buttons.Count > 0)
+                {
+                    control.Dock = DockStyle.Bottom;
+                    control.Height = 44;
+                    for (var i = 0; i < buttons.Count; i++)
+                    {
+                        buttons[i].SetBounds(ClientSize.Width - (buttons.Count - i) * 96, 9, 90, 26);
+                    }
+                }
+                else
+                {
+                    control.Dock = DockStyle.Fill;
+                }
+            }
+
+            base.OnLoad(e);
         }
     }
 
