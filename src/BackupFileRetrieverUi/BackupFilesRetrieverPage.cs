@@ -533,7 +533,7 @@ namespace BackupFileRetrieverUi
             this.mTxtBackupLocation.Name = StringPool.ReadString(15687);
             this.mTxtBackupLocation.ShowCueBanner = true;
             this.mTxtBackupLocation.ToolTipPosition = ToolTipPosition.Bottom;
-            this.mTxtBackupLocation.ValidationType = ValidationType.Directory;
+            this.mTxtBackupLocation.ValidationType = ValidationType.Folder;
             this.mTxtBackupLocation.TextChanged += new EventHandler(this.mTxtBackupLocation_TextChanged);
             this.mTxtBackupLocation.Enter += new EventHandler(this.mTxtBackupLocation_Enter);
             this.mTxtBackupLocation.KeyDown += new KeyEventHandler(this.mTxtBackupLocation_KeyDown);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ConnectionProfileManager.CreateConnectionProfile;
 using ConnectionProfileManager.EditConnectionProfile;
 using ConnectionProfileManager.ExportProfiles;
+using ConnectionProfileManager.ImportProfiles.ImportWizard;
 using TransferProfiles;
 
 namespace ConnectionProfileManager
@@ -26,6 +27,7 @@ namespace ConnectionProfileManager
             AddButton("Edit", EditClick);
             AddButton("Remove", RemoveClick);
             AddButton("Back up", (sender, e) => ShowDialog(new ExportWizard()));
+            AddButton("Import", (sender, e) => ShowDialog(new ImportWizard()));
             Controls.Add(lstProfiles);
             Controls.Add(pnlButtons);
 

@@ -1,19 +1,13 @@
 using SysWinForms = System.Windows.Forms;
 using System.Windows;
 using System.Windows.Controls;
-using AfmDatabaseLayer.ProfileData;
 using AfmDatabaseLayer;
-using FpasCore;
-using FpasCore.DatabaseClasses;
 using DSUtilities;
 using System.ComponentModel;
 using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
-using OldDataImporter;
 using Microsoft.Win32;
 using ConnectionProfileManager.ImportProfiles;
-using ConnectionProfileManager.Helper;
-using ConnectionProfileManager.NewImportFileClasses;
 
 namespace ConnectionProfileManager.BackgroundImport
 {
@@ -21,7 +15,7 @@ namespace ConnectionProfileManager.BackgroundImport
     /// Adapts BackgroundWorker to IBackgroundWorker so import code can report progress, check for
     /// cancellation and hear of completion without depending on the concrete class.
     /// </summary>
-    sealed class ProfileImportWorker : System.ComponentModel.BackgroundWorker, IBackgroundWorker
+    public sealed class ProfileImportWorker : System.ComponentModel.BackgroundWorker, IBackgroundWorker
     {
         bool IBackgroundWorker.CancellationPending
         {

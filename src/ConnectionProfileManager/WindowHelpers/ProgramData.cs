@@ -19,4 +19,15 @@ namespace ConnectionProfileManager.WindowHelpers
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), CpmDataFolderName); }
         }
     }
+
+    /// <summary>
+    /// Backups: kept in a folder of this name under the program's folder in the user's documents,
+    /// as files that end in ".cpmbackup".
+    /// </summary>
+    public static class Backup
+    {
+        public const string SubfolderName = "Backups";
+
+        public const string FileNameSearchPattern = "*.cpmbackup";
+    }
 }

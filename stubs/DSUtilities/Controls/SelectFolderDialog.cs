@@ -11,6 +11,8 @@ namespace DSUtilities.Controls.SelectFolderDialog
         public string PathToSelect { get; set; }
 
         public bool ShowNewFolderBtn { get; set; }
+
+        public IWin32Window Owner { get; set; }
     }
 
     public sealed class SelectFolderDialog
@@ -29,7 +31,7 @@ namespace DSUtilities.Controls.SelectFolderDialog
                 ShowNewFolderButton = dialogParams.ShowNewFolderBtn
             })
             {
-                var result = dialog.ShowDialog();
+                var result = dialog.ShowDialog(dialogParams.Owner);
                 SelectedPath = result == DialogResult.OK ? dialog.SelectedPath : null;
                 return result;
             }

@@ -145,7 +145,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 					{
 						SetPageInaccessibleForImportExport();
 
-						mPage.RaisePageStatusChangedEvent(PageStatus.Normal);
+						mPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
 						// Returns early so that no preselection is tried when the folder cannot be
 						// read or written.
 						return;
@@ -156,7 +156,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 					// Creates the missing default folder. No search runs because a new folder
 					// holds no backups; the banner instead offers a network search.
 					CreateBackupDirectory();
-					mPage.RaisePageStatusChangedEvent(PageStatus.Normal);
+					mPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
 					return;
 				}
 			}
@@ -309,7 +309,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 			mPage.SelectFirstBackupFile();
 			mPage.FocusBackupFilesListView();
 
-			mPage.RaisePageStatusChangedEvent(PageStatus.End);
+			mPage.RaisePageStatusChangedEvent(PageStatus.Complete);
 		}
 
 		private void NoBackupFilesFound()
@@ -318,7 +318,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 			// natural next step when the folder is empty.
 			ShowBackupDirectoryCreatedBanner();
 
-			mPage.RaisePageStatusChangedEvent(PageStatus.Normal);
+			mPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
 		}
 
 		private bool IsBackupFileToSelectSpecified()
@@ -502,7 +502,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 			// The page status is set to Normal before any banner is shown, for every result other
 			// than Valid.
-			mPage.RaisePageStatusChangedEvent(PageStatus.Normal);
+			mPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
 
 			// Invalid or unavailable paths get the network banner or the no-search-paths banner.
 			// Other failures skip both and rely only on the read-permission banner below.
@@ -684,12 +684,12 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowNoBackupFileLocatedMessageBox()
 		{
-			string messageTemplate = Resources.NoBackupFileLocatedErrorMessage;
+			string messageTemplate = Properties.Resources.NoBackupFileLocatedErrorMessage;
 			// The argument order must match the placeholders in the resource template: file,
 			// newline, folder, 0.
 			string message = String.Format(messageTemplate, "\"" + mPage.SelectedBackupFileFullName + "\"", Environment.NewLine, "\"" + mPage.BackupDirectory + "\"", 0);
 
-			mPage.ShowMessageBox(message, Resources.FileNotExistsMessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			mPage.ShowMessageBox(message, Properties.Resources.FileNotExistsMessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		private void ResetBackupFilesListviewAndSearchBackupFiles()
@@ -735,7 +735,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowNoBackupFileLocatedMessageBoxForChangedFolder()
 		{
-			mPage.RaisePageStatusChangedEvent(PageStatus.Normal);
+			mPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
 
 			mPage.RemoveAllBackupFiles();
 
@@ -846,7 +846,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 		public void PageShown()
 		{
 			mPage.FocusBackupFilesListView();
-			mPage.RaisePageStatusChangedEvent(mPage.BackupFilesCount > 0 ? PageStatus.End : PageStatus.Normal);
+			mPage.RaisePageStatusChangedEvent(mPage.BackupFilesCount > 0 ? PageStatus.Complete : PageStatus.Incomplete);
 		}
 
 		private void SetBackupFileSearcher(IBackupFileSearcher backupFileSearcher)
@@ -889,11 +889,11 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 			if (!HasBackupFiles())
 			{
 				ShowNoInformationBanner();
-				mPage.RaisePageStatusChangedEvent(PageStatus.Normal);
+				mPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
 			}
 			else
 			{
-				mPage.RaisePageStatusChangedEvent(PageStatus.End);
+				mPage.RaisePageStatusChangedEvent(PageStatus.Complete);
 			}
 		}
 

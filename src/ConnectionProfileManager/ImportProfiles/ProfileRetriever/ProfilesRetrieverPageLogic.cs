@@ -48,7 +48,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
         {
             // Status goes to Updates before the list is cleared, so the wizard cannot move on
             // while the retrieval runs.
-            this.profilesRetrieverPage.RaisePageStatusChangedEvent(PageStatus.Updates);
+            this.profilesRetrieverPage.RaisePageStatusChangedEvent(PageStatus.Checking);
             this.ClearProfiles();
             this.profilesRetrieverPage.ShowBannerMessage(
                 Resources.LabelRetrievingHostListMessage);
@@ -104,7 +104,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
             else
             {
                 this.profilesRetrieverPage.RaisePageStatusChangedEvent(
-                    PageStatus.Cancel);
+                    PageStatus.Incomplete);
             }
 
             // Automated profiles are skipped by the retriever; the banner only appears when
@@ -125,7 +125,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
             this.ShowCorruptedFileErrorOnScreen();
             this.profilesRetrieverPage.IsRemoveAddedProfilesCheckboxEnabled = false;
             this.profilesRetrieverPage.RaisePageStatusChangedEvent(
-                PageStatus.Cancel);
+                PageStatus.Incomplete);
         }
 
         private void ShowCorruptedFileErrorOnScreen()
@@ -195,7 +195,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
         {
             this.profilesRetrieverPage.CheckAllProfiles();
             this.profilesRetrieverPage.SelectFirstProfile();
-            this.profilesRetrieverPage.RaisePageStatusChangedEvent(PageStatus.Validation);
+            this.profilesRetrieverPage.RaisePageStatusChangedEvent(PageStatus.Complete);
         }
 
         /// <summary>
@@ -217,7 +217,6 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
                 string.Format(
                     Resources.ProfileRetrieverErrorNoManualProfileMessage,
                     Environment.NewLine),
-                SystemColors.HotTrack,
                 Color.Red);
         }
 
