@@ -15,6 +15,7 @@ namespace ConnectionProfileManager.WPFSchedule
             // The XAML collapses every schedule panel, and OneTime is shown here so that a panel
             // is visible before any schedule type is chosen.
             OneTimePanel.Visibility = Visibility.Visible;
+            ScheduleTypePanel.SelectedScheduleType = ScheduleType.OneTime;
             NameTextBox.Focus();
             NameTextBox.SelectAll();
         }
