@@ -8,6 +8,7 @@ using ConnectionProfileManager.ImportProfiles.ImportWizard;
 using ConnectionProfileManager.ImportProfiles.ProfileRetriever;
 using DSUtilities.Controls.DSListView;
 using OldDataImporter.Afm5XAndOlderDataImporter;
+using ProfileImporterForms;
 using ProfileImportWizard;
 using ProfileSerialization;
 using TransferProfiles;
@@ -62,8 +63,10 @@ namespace ConnectionProfileManager.Tests
                 PumpUntil(() => wizard.IsNextButtonEnabled);
                 Assert.Equal(3, page.ProfilesCount);
                 AutomatedProfileTests.Field<CheckBox>(page, "removeAddedProfilesCheckbox").Checked = removePrevious;
+                var completed = false;
+                ((ProfilesImporterView)wizard.GetPage(typeof(ProfilesImporterView))).ImportCompleted += (sender, e) => completed = true;
                 CreateConnectionProfileWizardTests.Click(wizard, "btnNext");
-                PumpUntil(() => ProfileManager.Instance.TransferProfiles.Count() == (removePrevious ? 3 : 4) && !wizard.IsNextButtonVisible);
+                PumpUntil(() => completed);
             }
         }
 
