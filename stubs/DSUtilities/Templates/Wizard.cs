@@ -231,11 +231,20 @@ namespace DSUtilities.Templates.Wizard
 
         public IPageData GetPageData(Type pageType) => GetPage(pageType)?.GetPageData();
 
+        /// <summary>
+        /// Validates the current page, asks its navigator for the next page and shows it.
+        /// </summary>
         public IPage MoveNext() => _host.Move(navigator => navigator.MoveNext(), true);
 
         public IPage MoveBack() => _host.Move(navigator => navigator.MoveBack(), false);
 
         protected override void OnLoad(EventArgs e)
+        {
+            LayOutControls();
+            base.OnLoad(e);
+        }
+
+        protected virtual void LayOutControls()
         {
             ClientSize = new Size(640, 460);
             foreach (Control control in Controls)
@@ -261,8 +270,6 @@ namespace DSUtilities.Templates.Wizard
                     control.Dock = DockStyle.Fill;
                 }
             }
-
-            base.OnLoad(e);
         }
     }
 
@@ -270,10 +277,8 @@ namespace DSUtilities.Templates.Wizard
     /// A wizard form: the main instruction on top, the pages in pnlBase, and Back, Next, Finish and
     /// Cancel in pnlBottomButtons.
     /// </summary>
-    public class WizardTemplate : Form, IWizard
+    public class WizardTemplate : Wizard
     {
-        private readonly PageHost _host = new PageHost();
-
         protected Label lblMainInstruction;
         protected Panel pnlBase;
         protected Panel pnlBottomButtons;
@@ -300,25 +305,15 @@ namespace DSUtilities.Templates.Wizard
             CancelButton = btnCancel;
             ClientSize = new Size(700, 480);
             StartPosition = FormStartPosition.CenterScreen;
-            _host.Container = pnlBase;
+            PageContainer = pnlBase;
         }
 
-        public IPage CurrentPage => _host.CurrentPage;
-
-        public void AddPage(IPage page) => _host.AddPage(page);
-
-        public void ShowPage(IPage page) => _host.ShowPage(page);
-
-        public IPage GetPage(Type pageType) => _host.GetPage(pageType);
-
-        public IPageData GetPageData(Type pageType) => GetPage(pageType)?.GetPageData();
-
         /// <summary>
-        /// Validates the current page, asks its navigator for the next page and shows it.
+        /// The template's controls are laid out when it is made.
         /// </summary>
-        public IPage MoveNext() => _host.Move(navigator => navigator.MoveNext(), true);
-
-        public IPage MoveBack() => _host.Move(navigator => navigator.MoveBack(), false);
+        protected override void LayOutControls()
+        {
+        }
 
         protected virtual void btnNext_Click(object sender, EventArgs e)
         {
