@@ -15,14 +15,15 @@ namespace ConnectionProfileManager.LocalFolderSettings
         private readonly ILocalFolderSettingsControl _control;
         private readonly IFolderBrowserDialog _folderBrowserDialog;
         private readonly PathValidator _pathValidator;
-        private readonly IMessageBox _messageBox;
 
+        /// <summary>
+        /// Path errors show on the control's error mark, so the message box handed in is not used.
+        /// </summary>
         public LocalFolderSettingsControlLogic(ILocalFolderSettingsControl control, IFolderBrowserDialog folderBrowserDialog, PathValidator pathValidator, IMessageBox messageBox)
         {
             _control = control;
             _folderBrowserDialog = folderBrowserDialog;
             _pathValidator = pathValidator;
-            _messageBox = messageBox;
         }
 
         /// <summary>
