@@ -42,8 +42,6 @@ namespace ConnectionProfileManager
             };
         }
 
-        internal ListBox ProfileList => lstProfiles;
-
         private void AddButton(string text, EventHandler click)
         {
             var button = new Button { Text = text, AutoSize = true };

@@ -39,8 +39,6 @@ namespace FtpTransferCore.FtpConnectionTester
         /// </summary>
         public IFtpConnectionSettings NewConnectionSettings { get; private set; }
 
-        public string StatusText => lblStatus.Text;
-
         private async Task TestAsync()
         {
             lblStatus.Text = $"Connecting to {_settings.Host}:{_settings.Port}...";

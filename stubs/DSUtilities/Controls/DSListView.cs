@@ -98,8 +98,6 @@ namespace DSUtilities.Controls.DSListView
             }
         }
 
-        internal string BannerText => _banner.Visible ? _banner.Text : string.Empty;
-
         private void UpdateBanner()
         {
             _banner.Visible = _bannerMessageWithLink != null && Items.Count == 0;
