@@ -43,8 +43,16 @@ namespace DSUtilities.Controls
     {
     }
 
+    /// <summary>
+    /// A text box for a port number: typed characters other than digits and editing keys are refused.
+    /// </summary>
     public class PortTextBox : TextBox
     {
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+            base.OnKeyPress(e);
+        }
     }
 
     public class PathTextBox : TextBox

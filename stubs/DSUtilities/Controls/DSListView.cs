@@ -47,7 +47,7 @@ namespace DSUtilities.Controls.DSListView
 
     public class DSListView : ListView
     {
-        private readonly LinkLabel _banner = new LinkLabel { TextAlign = ContentAlignment.TopCenter, Visible = false };
+        private readonly LinkLabel _banner = new LinkLabel();
         private BannerMessageWithLink _bannerMessageWithLink;
 
         public DSListView()
@@ -100,9 +100,11 @@ namespace DSUtilities.Controls.DSListView
 
         private void UpdateBanner()
         {
-            _banner.Visible = _bannerMessageWithLink != null && Items.Count == 0;
+            // Under Mono a child made visible once the list is shown stays hidden, and a centred link label draws no
+            // text: the banner is left-aligned and hidden by its height.
+            var shown = _bannerMessageWithLink != null && Items.Count == 0;
             var top = BannerTextTopAlignment == BannerTextTopAlignment.Center ? Math.Max(BannerTextTopMargin, ClientSize.Height / 2 - 20) : BannerTextTopMargin;
-            _banner.SetBounds(0, top, ClientSize.Width, 60);
+            _banner.SetBounds(0, top, ClientSize.Width, shown ? 60 : 0);
         }
 
         protected override void OnResize(EventArgs e)
