@@ -94,6 +94,14 @@ namespace ConnectionProfileManager.Tests
                 Assert.Equal(TransferRule.NoAction, rules.TransferRule);
                 Assert.True(rules.IsToDeleteUniqueFilesFromLeft);
             }
+
+            using (var page = new AutomatedProfileSettingsPage(null))
+            {
+                Check(page, "GenerateWhereToFindFilesCheckBox", true);
+                Check(page, "UploadNewerFromRightCheckBox", true);
+                Check(page, "UploadNewerFromLeftCheckBox", false);
+                Assert.Equal(TransferRule.OnlyUploadNewerFromRight, page.GetAutomatedTransferRules().TransferRule);
+            }
         }
 
         [Fact]
@@ -140,6 +148,11 @@ namespace ConnectionProfileManager.Tests
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
                 Field<TextBox>(form, "mailServerTextBox").Text = "mail.example.com";
+                Field<TextBox>(form, "mailServerPortTextBox").Text = "";
+                save.PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+                Field<TextBox>(form, "mailServerPortTextBox").Text = "25";
                 save.PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("mail.example.com", form.GetTransferReportSettings().EmailSettings.OutgoingMailServer);

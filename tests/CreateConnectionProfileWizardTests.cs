@@ -72,6 +72,16 @@ namespace ConnectionProfileManager.Tests
         }
 
         [Fact]
+        public void WindowGrownForATallPageStaysOnTheScreen()
+        {
+            var workingArea = Screen.PrimaryScreen.WorkingArea;
+            var heightOfAnEmptyPage = (int)typeof(CreateConnectionProfileWizard).GetMethod("GetNewHeight", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_wizard, new object[] { 0 });
+            _wizard.Location = new System.Drawing.Point(0, 50);
+            _wizard.IncreaseHeight(workingArea.Height - 10 - heightOfAnEmptyPage);
+            Assert.InRange(_wizard.Top, 0, workingArea.Bottom - _wizard.Height);
+        }
+
+        [Fact]
         public void EmptyNameIsDefaultedAndDuplicateNameNumbered()
         {
             ProfileManager.Instance.AddProfile(ProfileManagerTests.LocalProfile("Nightly"));

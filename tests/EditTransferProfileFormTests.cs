@@ -82,6 +82,32 @@ namespace ConnectionProfileManager.Tests
             }
         }
 
+        private static void MenuItemClicked(ContextMenuStrip menu, ToolStripItem item)
+        {
+            // A mouse click on a menu item raises the menu's ItemClicked and then the item's Click.
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
+        }
+
+        [Fact]
+        public void TypeButtonClickedTwiceLetsGoOfItsMenuWhenDisposed()
+        {
+            using (var host = new Form())
+            using (var menu = new ContextMenuStrip())
+            {
+                var local = menu.Items.Add("Local folder");
+                var button = new ImageComboBox { DropDownMenu = menu };
+                host.Controls.Add(button);
+                host.Show();
+                button.PerformClick();
+                button.PerformClick();
+                menu.Close();
+                button.Dispose();
+                MenuItemClicked(menu, local);
+                Assert.Equal(0, button.SelectedIndex);
+            }
+        }
+
         [Fact]
         public void DestinationSwitchedToFtpIsSavedWithItsNewDefaultName()
         {
@@ -89,10 +115,8 @@ namespace ConnectionProfileManager.Tests
             {
                 var typeButton = AutomatedProfileTests.Field<ImageComboBox>(form, "DestinationConnectionTypeComboBox");
                 typeButton.PerformClick();
-                // A mouse click on a menu item raises the menu's ItemClicked and then the item's Click.
                 var ftpItem = typeButton.DropDownMenu.Items.Cast<ToolStripItem>().Single(i => i.Text == "FTP");
-                typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(typeButton.DropDownMenu, new object[] { new ToolStripItemClickedEventArgs(ftpItem) });
+                MenuItemClicked(typeButton.DropDownMenu, ftpItem);
                 ftpItem.PerformClick();
                 Assert.Equal(0, form.DestinationConnectionTypeIndex);
 

@@ -87,11 +87,15 @@ namespace ConnectionProfileManager.Tests
         }
 
         [Fact]
-        public void EmptyAddressIsRefused()
+        public void EmptyAddressAndNonNumericPortAreRefused()
         {
             using (var control = new FtpConnectionSettingsControl())
             {
                 control.SetDefaults();
+                Assert.False(control.Validate());
+
+                control.FtpAddress = "localhost";
+                control.Port = "";
                 Assert.False(control.Validate());
             }
         }

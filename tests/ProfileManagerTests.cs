@@ -44,6 +44,11 @@ namespace ConnectionProfileManager.Tests
             Assert.Equal(profile.ProfileGuid, reloaded.ProfileGuid);
             Assert.True(profile.AreClientSettingsEqual(reloaded));
 
+            string updated = null;
+            ((ProfileManager)ProfileManager.Instance).ProfileUpdated += (sender, e) => updated = e.ProfileGuid;
+            ProfileManager.Instance.UpdateProfile(reloaded);
+            Assert.Equal(profile.ProfileGuid, updated);
+
             ProfileManager.Instance.RemoveProfile(profile.ProfileGuid);
             Assert.Empty(ProfileManager.Instance.TransferProfiles);
             ProfileManager.Instance.Initialize(new DatabaseLayer(_file));

@@ -80,13 +80,13 @@ namespace ConnectionProfileManager
         /// <param name="transferProfile"></param>
         public void AddProfile(ITransferProfile transferProfile)
         {
-            // The profile is added to memory first, then persisted, then announced. If the
-            // persister throws, the profile stays in the list and no ProfileAdded event is raised.
+            // The profile is persisted first, then added to memory, then announced. If the
+            // persister throws, the profile is not cached and no ProfileAdded event is raised.
+            profilePersister.AddProfile(transferProfile);
             lock (connectionProfilesLocker)
             {
                 connectionProfiles.Add(transferProfile);
             }
-            profilePersister.AddProfile(transferProfile);
             OnProfileAdded(new ProfileEventArgs(transferProfile.ProfileGuid));
         }
 
@@ -112,9 +112,10 @@ namespace ConnectionProfileManager
         /// <param name="transferProfile"></param>
         public void UpdateProfile(ITransferProfile transferProfile)
         {
-            // Only the persister is told. The cached list holds the same instances it was given,
-            // so no list change is made here.
+            // Only the persister is told, then subscribers. The cached list holds the same
+            // instances it was given, so no list change is made here.
             profilePersister.UpdateProfile(transferProfile);
+            OnProfileUpdated(new ProfileEventArgs(transferProfile.ProfileGuid));
         }
 
         /// <summary>
@@ -156,7 +157,10 @@ namespace ConnectionProfileManager
         public bool ProfileWithSameNameAlreadyExists(string profileName)
         {
             // The comparison ignores case, so "Backup" and "BACKUP" count as the same name.
-            return this.TransferProfiles.Any(tp => string.Compare(tp.Name, profileName, StringComparison.OrdinalIgnoreCase) == 0);
+            lock (connectionProfilesLocker)
+            {
+                return this.TransferProfiles.Any(tp => string.Compare(tp.Name, profileName, StringComparison.OrdinalIgnoreCase) == 0);
+            }
         }
 
         /// <summary>
@@ -184,17 +188,20 @@ namespace ConnectionProfileManager
             // Starting at 1 means the first generated suffix is always at least 2. With no
             // numbered siblings, "Backup" yields "Backup (2)".
             var result = 1;
-            foreach (var profile in this.TransferProfiles)
+            lock (connectionProfilesLocker)
             {
-                // This is a prefix test, so "Backup old (5)" also passes here. It only counts if
-                // the regex below finds the base name directly followed by a sequence.
-                if (!profile.Name.StartsWith(baseProfileName, StringComparison.OrdinalIgnoreCase)) continue;
+                foreach (var profile in this.TransferProfiles)
+                {
+                    // This is a prefix test, so "Backup old (5)" also passes here. It only counts if
+                    // the regex below finds the base name directly followed by a sequence.
+                    if (!profile.Name.StartsWith(baseProfileName, StringComparison.OrdinalIgnoreCase)) continue;
 
-                // Names without a sequence give -1 and never raise the maximum. With "Backup (3)"
-                // and "Backup (7)" existing, the result becomes 8.
-                var value = GetSequenceValue(profile.Name, baseProfileName);
-                if (value > result)
-                    result = value;
+                    // Names without a sequence give -1 and never raise the maximum. With "Backup (3)"
+                    // and "Backup (7)" existing, the result becomes 8.
+                    var value = GetSequenceValue(profile.Name, baseProfileName);
+                    if (value > result)
+                        result = value;
+                }
             }
 
             // Because, we want to increase sequence value from the maximum already existing value by one

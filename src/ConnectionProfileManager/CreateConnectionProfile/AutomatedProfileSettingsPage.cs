@@ -198,9 +198,9 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         this.CleanUpRuleOfLeft.Enabled = MoveLeftBrowseButton.Visible = false;
 
-        // Unchecking left cleanup while the right direction is on and right cleanup is off leaves
+        // Unchecking left cleanup while both directions are on and right cleanup is off leaves
         // both directions plain, so two-way sync is selected.
-        if (this.UploadNewerFromRightCheckBox.Checked)
+        if (this.UploadNewerFromRightCheckBox.Checked && this.UploadNewerFromLeftCheckBox.Checked)
         {
             if (this.QBmakesNewFilesCheckBox.Checked is false)
             {
@@ -434,7 +434,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
     private void EditFiltersAndMatchers_Click(object sender, EventArgs e)
     {
-        ConfigureFiltersForm filters = new()
+        using ConfigureFiltersForm filters = new()
         {
             LeftClientName = LeftClientName,
             RightClientName = RightClientName

@@ -319,20 +319,19 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         bool SetErrorProvider()
         {
             // Both fields are checked in this order, and only the first failure gets an error, so
-            // a bad second field shows up only after the first is corrected. The empty check
-            // applies only when its checkbox is ticked. The special-character check sits outside
-            // that condition, so it also runs on a disabled, unticked field.
-            if ((chkDataTransferOptions.Checked && string.IsNullOrEmpty(txtEncryptionDataFiles.Text)) ||
-                RegularExpressionValidator.IsFileNameContainsSpecialCharacters(txtEncryptionDataFiles.Text))
+            // a bad second field shows up only after the first is corrected. Both the empty check
+            // and the special-character check apply only when the field's checkbox is ticked, so a
+            // disabled, unticked field never blocks saving.
+            if (chkDataTransferOptions.Checked && (string.IsNullOrEmpty(txtEncryptionDataFiles.Text) ||
+                RegularExpressionValidator.IsFileNameContainsSpecialCharacters(txtEncryptionDataFiles.Text)))
             {
                 this.errConnection.SetError(txtEncryptionDataFiles, LocalizedStrings.LocalizedText102());
                 return false;
             }
 
-            // Same rule as above. The emptiness check depends on chkAuthenticityCheck, but the
-            // file-name character check always runs on the combo text.
-            if ((chkAuthenticityCheck.Checked && string.IsNullOrEmpty(cmbAuthenticationEncryptionLevel.Text)) ||
-                RegularExpressionValidator.IsFileNameContainsSpecialCharacters(cmbAuthenticationEncryptionLevel.Text))
+            // Same rule as above, both checks depending on chkAuthenticityCheck.
+            if (chkAuthenticityCheck.Checked && (string.IsNullOrEmpty(cmbAuthenticationEncryptionLevel.Text) ||
+                RegularExpressionValidator.IsFileNameContainsSpecialCharacters(cmbAuthenticationEncryptionLevel.Text)))
             {
                 this.errConnection.SetError(cmbAuthenticationEncryptionLevel, LocalizedStrings.LocalizedText092());
                 return false;

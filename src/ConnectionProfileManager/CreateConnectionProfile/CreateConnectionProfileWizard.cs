@@ -207,10 +207,10 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         /// </summary>
         private int GetYShiftedUp(int newHeight)
         {
-            // Moves the top edge up by the amount the window grows. Abs keeps the result
-            // non-negative when the growth is larger than the current Y.
+            // Moves the top edge up by the amount the window grows. When the growth is larger than
+            // the current Y, the window stops at the top of the screen.
             var changeInWindowHeight = (newHeight - Height);
-            return Math.Abs(Location.Y - changeInWindowHeight);
+            return Math.Max(0, Location.Y - changeInWindowHeight);
         }
 
 

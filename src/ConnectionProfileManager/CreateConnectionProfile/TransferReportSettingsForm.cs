@@ -47,11 +47,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         private void IncreaseContentHeight()
         {
-            // Example at 1.5 scaling: padding is 16.5, so with a working height of 1040 and a
-            // 47-pixel button panel the content panel gets (int)(1040 - 63.5) = 976.
+            // The panel fills the client area below its own top, less the button panel and the
+            // padding. Example at 1.5 scaling: padding is 16.5, so with a client height of 1000,
+            // the panel at 51 and a 70-pixel button panel it gets (int)(1000 - 51 - 86.5) = 862.
             var padding = 11 * DpiScaleFactors.ScaleFactorY;
             var windowPanelHeight = buttonPanel.Height;
-            contentPanel.Height = (int)(screenHeight - (windowPanelHeight + padding));
+            contentPanel.Height = (int)(ClientSize.Height - contentPanel.Top - (windowPanelHeight + padding));
         }
 
         /// <summary>
@@ -201,6 +202,11 @@ namespace ConnectionProfileManager.CreateConnectionProfile
                 return false;
             }
 
+            if (!ValidateMailServerPort())
+            {
+                return false;
+            }
+
             return ValidatePasswordProvidedWhenRequiresAuthentication();
         }
 
@@ -269,6 +275,18 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             {
                 ShowErrorMessage(mailServerInfoTip, LocalizedStrings.LocalizedText103());
                 mailServerTextBox.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        private bool ValidateMailServerPort()
+        {
+            // GetEmailSettings parses the port, so an empty or non-numeric port is refused here.
+            if (!int.TryParse(mailServerPortTextBox.Text, out _))
+            {
+                ShowErrorMessage(mailServerPortTextBox, "The port must be a whole number.");
+                mailServerPortTextBox.Focus();
                 return false;
             }
             return true;
@@ -467,7 +485,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         /// <summary>
         /// Returns null unless e-mail is the chosen target. int.Parse throws on an empty or
-        /// non-numeric port.
+        /// non-numeric port, which ValidateMailServerPort refuses before the dialog closes.
         /// </summary>
         private IEmailSettings GetEmailSettings()
         {

@@ -62,8 +62,9 @@ namespace ConnectionProfileManager.EditConnectionProfile
         {
             if (DropDownMenu != null)
             {
-                // The handler is added on every click and never removed here, so after n clicks
-                // DropDownMenuItemClicked runs n times per selection.
+                // The handler is removed before it is added on every click, so it stays attached
+                // once and DropDownMenuItemClicked runs once per selection.
+                DropDownMenu.ItemClicked -= this.DropDownMenuItemClicked;
                 DropDownMenu.ItemClicked += this.DropDownMenuItemClicked;
                 DropDownMenu.AutoSize = false;
                 // Sizing is fixed by hand: the menu is 2 pixels narrower than the button and each

@@ -592,6 +592,15 @@ namespace ConnectionProfileManager.FtpConnection
         }
 
         /// <summary>
+        /// Sets the error provider to port.
+        /// </summary>
+        /// <param name="errorMessage">The error message.</param>
+        public void SetErrorProviderToPort(string errorMessage)
+        {
+            this.SetErrorProviderAndFocusTextbox(this.portTextBox, errorMessage);
+        }
+
+        /// <summary>
         /// Sets the error provider to password.
         /// </summary>
         /// <param name="errorMessage">The error message.</param>

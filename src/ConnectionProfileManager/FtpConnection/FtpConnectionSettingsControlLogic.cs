@@ -225,7 +225,7 @@ namespace ConnectionProfileManager.FtpConnection
         {
             // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
             // beyond Int32; an empty or null port gives 0 or throws depending on the value.
-            // Callers validate only address and user name first.
+            // Callers validate address, port and user name first.
             var port = Convert.ToInt32(_ui.Port);
             var ftpConnectionSettings = new FtpConnectionSettings(_ui.FtpAddress, port, _ui.UserName, _ui.Password)
             {
@@ -303,7 +303,7 @@ namespace ConnectionProfileManager.FtpConnection
 
         public bool ValidateFtpSettings()
         {
-            if (IsFtpAddressValid())
+            if (IsFtpAddressValid() && IsPortValid())
             {
                 return IsUserNameValid();
             }
@@ -315,6 +315,16 @@ namespace ConnectionProfileManager.FtpConnection
             if (IsEmpty(_ui.FtpAddress) || !_ui.IsValidIpAddressOrDomainName())
             {
                 _ui.SetErrorProviderToFtpAddress(LocalizedStrings.LocalizedText061());
+                return false;
+            }
+            return true;
+        }
+
+        private bool IsPortValid()
+        {
+            if (!int.TryParse(_ui.Port, out _))
+            {
+                _ui.SetErrorProviderToPort("The port must be a whole number.");
                 return false;
             }
             return true;

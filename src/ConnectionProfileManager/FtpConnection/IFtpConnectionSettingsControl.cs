@@ -77,6 +77,8 @@ namespace ConnectionProfileManager.FtpConnection
 
         void SetErrorProviderToUserName( string errorMessage );
 
+        void SetErrorProviderToPort( string errorMessage );
+
         void SetErrorProviderToPassword( string errorMessage );
 
         void ClearErrorProvider();
