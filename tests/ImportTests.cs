@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AfmDatabaseLayer;
+using ConnectionProfileManager.ImportProfiles;
 using ConnectionProfileManager.ImportProfiles.ImportWizard;
 using ConnectionProfileManager.ImportProfiles.ProfileRetriever;
 using DSUtilities.Controls.DSListView;
@@ -53,7 +54,7 @@ namespace ConnectionProfileManager.Tests
             return ProfileManager.Instance.TransferProfiles.Select(p => p.Name).OrderBy(n => n).ToArray();
         }
 
-        private void Import(bool removePrevious)
+        private ProfilesImporterView Import(bool removePrevious)
         {
             using (var wizard = new ImportWizard(_backup))
             {
@@ -64,9 +65,11 @@ namespace ConnectionProfileManager.Tests
                 Assert.Equal(3, page.ProfilesCount);
                 AutomatedProfileTests.Field<CheckBox>(page, "removeAddedProfilesCheckbox").Checked = removePrevious;
                 var completed = false;
-                ((ProfilesImporterView)wizard.GetPage(typeof(ProfilesImporterView))).ImportCompleted += (sender, e) => completed = true;
+                var importer = (ProfilesImporterView)wizard.GetPage(typeof(ProfilesImporterView));
+                importer.ImportCompleted += (sender, e) => completed = true;
                 CreateConnectionProfileWizardTests.Click(wizard, "btnNext");
                 PumpUntil(() => completed);
+                return importer;
             }
         }
 
@@ -84,6 +87,38 @@ namespace ConnectionProfileManager.Tests
             Import(true);
             Assert.Equal(new[] { "Alpha", "Delta", "Gamma" }, SavedNames());
             Assert.Null(ProfileManager.Instance.GetProfile(previous));
+        }
+
+        [Fact]
+        public void ProfilesThatCannotBeSavedShowTheErrorInsteadOfTheFullCount()
+        {
+            var notAFolder = Path.Combine(_folder, "file");
+            File.WriteAllText(notAFolder, "");
+            ProfileManager.Instance.Initialize(new DatabaseLayer(Path.Combine(notAFolder, "profiles.dat")));
+            var importer = Import(false);
+            Assert.Equal("33 %", importer.ProgressPercentage);
+            Assert.NotEmpty(importer.StatusMessage);
+        }
+
+        [Fact]
+        public void BackupOpenInAReaderIsReadAndAMissingOneShowsItsError()
+        {
+            using (File.Open(_backup, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal(3, new ProfilesRetriever().Retrieve(_backup).ImportedProfiles.Count);
+            }
+
+            using (var host = new Form())
+            using (var page = new ProfileRetrieverWizardPage(null))
+            {
+                host.Controls.Add(page);
+                host.Show();
+                ImportWizardData.BackupFileFullName = Path.Combine(_folder, "missing.cpmbackup");
+                typeof(ProfileRetrieverWizardPage).GetMethod("OnPageShown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null);
+                var list = AutomatedProfileTests.Field<DSListView>(page, "profilesListView");
+                PumpUntil(() => list.BannerMessageWithLink?.Color == System.Drawing.Color.Red);
+                Assert.Contains("missing.cpmbackup", list.BannerMessageWithLink.Message);
+            }
         }
 
         [Fact]

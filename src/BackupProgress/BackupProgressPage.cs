@@ -174,6 +174,7 @@ namespace BackupProgress
 
         private void InitializeComponent()
         {
+            components = new Container();
             var resources = new ComponentResourceManager(typeof(BackupProgressPage));
             labelPleaseWait = new Label();
             backupProgressBar = new ProgressBar();
@@ -380,6 +381,8 @@ namespace BackupProgress
         /// </summary>
         private void BackupConfigurations(object sender, DoWorkEventArgs e)
         {
+            // A run that returns before saving must not report an earlier run's success.
+            isBackupSuccessful = false;
             SetLabelPleaseWaitText();
 
             //Cancellation Pending
@@ -389,7 +392,7 @@ namespace BackupProgress
             if (fullZipFilePath.Length > 1 && fullZipFilePath.Substring(0, 2).Equals(StringPool.ReadString(14307)))
                 if (!new NetworkUtilities().IsNetworkAvailable)
                 {
-                    // Returns without saving; isBackupSuccessful stays false, so the completed
+                    // Returns without saving; isBackupSuccessful is false, so the completed
                     // handler shows the failure again.
                     HandleBackupFail(); return;
                 }

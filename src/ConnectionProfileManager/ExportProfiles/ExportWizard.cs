@@ -193,6 +193,10 @@ namespace ConnectionProfileManager.ExportProfiles
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                cleanLinenPen.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -395,10 +395,6 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 		{
 			mPage.ClearErrorProvider();
 
-			// Sets the dialog path to the current folder before asking for a new one.
-			// IsPathTooLong then reads the length from this dialog.
-			mFolderBrowserDialog.SelectedPath = mPage.BackupDirectory;
-
 			string selectedPath = GetSelectedPath();
 			// Null or empty means the user cancelled, and the current folder and grid are left
 			// unchanged.
@@ -406,6 +402,10 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 			{
 				return;
 			}
+
+			// Sets the dialog path to the chosen folder; IsPathTooLong then reads the length
+			// from this dialog.
+			mFolderBrowserDialog.SelectedPath = selectedPath;
 
 			if (IsPathTooLong())
 			{

@@ -29,6 +29,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
             // The path is wrapped in double quotes so a folder name containing spaces reaches
             // Explorer as a single argument.
             var process = Process.Start("Explorer", "\"" + path + "\"");
+            process?.Dispose();
         }
     }
 }

@@ -170,10 +170,17 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileImporter
 
         private void BackgroundWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Forces the bar to 100 even after a cancel or an error, since completion does not
-            // look at the result arguments.
-            UpdateProgressInformation(100);
-            UpdateStatus();
+            // Forces the bar to 100 even after a cancel. After an error the bar stays where it
+            // stopped and the error is shown in place of the count.
+            if (e.Error != null)
+            {
+                _page.StatusMessage = e.Error.Message;
+            }
+            else
+            {
+                UpdateProgressInformation(100);
+                UpdateStatus();
+            }
             _page.RaiseImportCompletedEvent();
 
             _page.StoreBackupPath();            

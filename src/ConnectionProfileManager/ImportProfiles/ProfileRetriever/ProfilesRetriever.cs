@@ -82,7 +82,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
 
             try
             {
-                fs = new FileStream(path, FileMode.Open);
+                fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 binReader = new BinaryReader(fs);
                 var bytes = binReader.ReadBytes((int)fs.Length);
                 return bytes;

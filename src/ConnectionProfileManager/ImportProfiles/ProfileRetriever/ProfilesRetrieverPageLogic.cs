@@ -76,11 +76,18 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
 
         private void OnBackgroundWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Only a corrupted-backup exception is handled here; with any other error, reading
-            // e.Result below throws that error again.
+            // A corrupted backup gets its own message; any other error, such as a missing or
+            // unreadable file, is shown as it is, since reading e.Result would throw it again.
             if (this.FileIsCorrupted(e.Error))
             {
                 this.ShowCorruptedFileError();
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                this.profilesRetrieverPage.ShowBannerMessage(e.Error.Message, Color.Red);
+                this.profilesRetrieverPage.RaisePageStatusChangedEvent(PageStatus.Incomplete);
                 return;
             }
 
