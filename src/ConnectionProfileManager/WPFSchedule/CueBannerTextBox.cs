@@ -46,9 +46,10 @@ namespace ConnectionProfileManager.WPFSchedule
         {
             base.OnInitialized(e);
 
-            // This static event holds a reference to the box, and nothing shown unsubscribes, so
-            // the box lives as long as the process.
-            Microsoft.Win32.SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
+            // This static event holds a reference to the box, so the box subscribes only while it
+            // is loaded, and again each time it is loaded.
+            Loaded += (sender, args) => Microsoft.Win32.SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
+            Unloaded += (sender, args) => Microsoft.Win32.SystemEvents.UserPreferenceChanged -= SystemEvents_UserPreferenceChanged;
 
             // In high contrast the banner uses the normal foreground, because gray may not be
             // readable.

@@ -60,9 +60,14 @@ namespace ConnectionProfileManager.WPFSchedule
 			}
 		}
 
+		/// <summary>
+		///     A cleared date raises nothing, since handlers read <see cref="DateTime" />; the
+		///     lost-focus handler's refill raises the event.
+		/// </summary>
 		private void DatePicker_OnSelectedDateChanged(object sender, SelectionChangedEventArgs e)
 		{
-			OnDateChanged();
+			if (DatePicker.SelectedDate != null)
+				OnDateChanged();
 		}
 
 		/// <summary>

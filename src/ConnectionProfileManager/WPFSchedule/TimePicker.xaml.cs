@@ -136,7 +136,8 @@ namespace ConnectionProfileManager.WPFSchedule
         }
 
         /// <summary>
-        /// Left and Right move between hour and minute; Up and Down step the selected box.
+        /// Left and Right move between hour and minute; Up and Down step the selected box, which
+        /// is first refilled from lastValue when empty, as the wheel does.
         /// </summary>
         private void UserControl_PreviewKeyDown(Object sender, KeyEventArgs e)
         {
@@ -144,6 +145,8 @@ namespace ConnectionProfileManager.WPFSchedule
                 HourTextBox.Focus();
             if(e.Key == Key.Right)
                 MinuteTextBox.Focus();
+            if((e.Key == Key.Up || e.Key == Key.Down) && String.IsNullOrWhiteSpace(selectedTextbox.Text))
+                Value = lastValue; //sanity check and a lack of AutoWired binding TwoWay
             if(e.Key == Key.Up)
                 ShiftUp();
             if(e.Key == Key.Down)
@@ -157,16 +160,16 @@ namespace ConnectionProfileManager.WPFSchedule
         }
 
         /// <summary>
-        /// Tests the text that would result: the selection is removed and the typed text appended
-        /// at the end. With "05" in the minute box, typing "7" tests "057" = 57 and is allowed;
-        /// typing "9" on "23" in the hour box tests 239 and is refused.
+        /// Tests the text that would result: the selection is removed and the typed text inserted
+        /// at the caret. With "05" in the minute box and the caret at the end, typing "7" tests
+        /// "057" = 57 and is allowed; typing "9" before "05" tests 905 and is refused.
         /// </summary>
         void ValidateInputForMinutes(TextCompositionEventArgs e, Int32 minValue, Int32 maxvalue)
         {
             Int32 val;
             var txtBox = (TextBox) selectedTextbox;
             var testVal = txtBox.SelectionLength > 0 ? txtBox.Text.Remove(txtBox.SelectionStart, txtBox.SelectionLength) : txtBox.Text;
-            var success = Int32.TryParse(testVal + e.Text, out val);
+            var success = Int32.TryParse(testVal.Insert(txtBox.SelectionStart, e.Text), out val);
 
             if (!success)
                 e.Handled = true; //eat it, ignored it isn't an integer
