@@ -13,11 +13,9 @@ namespace ReportSaveLocations {
         public ReportSaveLocationHolder(ReportSaveLocation location) {
             SetSaveLocation(location);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ReportSaveLocation GetSaveLocation() {
             return saveLocation;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetSaveLocation(ReportSaveLocation location) {
             saveLocation = location;
         }
@@ -41,8 +39,7 @@ namespace ReportSaveLocations {
             // Null and DBNull compare unequal; any other object is cast to
             // ReportSaveLocationHolder, so a non-holder argument throws InvalidCastException
             // instead of returning false.
-            bool isNotDbNull = obj != null && obj.GetType() != typeof(DBNull);
-            if (isNotDbNull) {
+            if (obj != null && obj.GetType() != typeof(DBNull)) {
                 return GetSaveLocation() == ((ReportSaveLocationHolder)obj).GetSaveLocation();
             }
             return false;

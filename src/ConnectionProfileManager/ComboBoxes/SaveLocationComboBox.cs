@@ -23,7 +23,7 @@ namespace ConnectionProfileManager.ComboBoxes
 
         #region public members
         /// <summary>
-        /// With nothing selected this returns Current, which is also the first entry in the list.
+        /// With nothing selected this returns LocalMachine, which is also the first entry in the list.
         /// </summary>
         public ReportSaveLocation SelectedReportSaveLocation
         {

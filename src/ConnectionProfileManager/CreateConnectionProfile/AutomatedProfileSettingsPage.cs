@@ -15,20 +15,20 @@ namespace ConnectionProfileManager.CreateConnectionProfile;
 public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSettingsPage
 {
     #region Fields
-    private readonly IPageNavigator pPageNavigator;
+    private readonly IPageNavigator _pageNavigator;
 
-    private string pMoveLocationFromLeft;
-    private string pMoveLocationFromRight;
+    private string _moveLocationFromLeft;
+    private string _moveLocationFromRight;
 
-    private readonly TransferReportSettingsForm pTransferReportSettings;
+    private readonly TransferReportSettingsForm _transferReportSettingsForm;
     #endregion
 
     public AutomatedProfileSettingsPage(IPageNavigator pageNavigator)
     {
         InitializeComponent();
 
-        pPageNavigator = pageNavigator;
-        pTransferReportSettings = new();
+        _pageNavigator = pageNavigator;
+        _transferReportSettingsForm = new();
 
         DefaultCustomization();
     }
@@ -39,8 +39,8 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// </summary>
     private void DefaultCustomization()
     {
-        pMoveLocationFromLeft = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-        pMoveLocationFromRight = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        _moveLocationFromLeft = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        _moveLocationFromRight = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         // These choices are removed so they cannot be picked on an automated profile. The defaults
         // set below must be among the remaining entries.
@@ -70,26 +70,26 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
     private void HandleSettingTransferRuleAndMergingRule()
     {
-        string clientRoot1 = Helper(LeftClientName, LeftClientWorkingDirectory);
-        string clientRoot2 = Helper(RightClientName, RightClientWorkingDirectory);
+        string leftClientRoot = GetClientRoot(LeftClientName, LeftClientWorkingDirectory);
+        string rightClientRoot = GetClientRoot(RightClientName, RightClientWorkingDirectory);
 
-        UploadNewerFromLeftCheckBox.Text = string.Format(Environment.NewLine + "Synchronize newer from ({0}, {1}) to ({2}, {3}).", LocalizedStrings.LocalizedText036(), clientRoot1, LocalizedStrings.LocalizedText125(), clientRoot2);
-        UploadNewerFromRightCheckBox.Text = string.Format(Environment.NewLine + "Synchronize newer from ({0}, {1}) to ({2}, {3}).", LocalizedStrings.LocalizedText036(), clientRoot2, LocalizedStrings.LocalizedText125(), clientRoot1);
+        UploadNewerFromLeftCheckBox.Text = string.Format(Environment.NewLine + "Synchronize newer from ({0}, {1}) to ({2}, {3}).", LocalizedStrings.LocalizedText036(), leftClientRoot, LocalizedStrings.LocalizedText125(), rightClientRoot);
+        UploadNewerFromRightCheckBox.Text = string.Format(Environment.NewLine + "Synchronize newer from ({0}, {1}) to ({2}, {3}).", LocalizedStrings.LocalizedText036(), rightClientRoot, LocalizedStrings.LocalizedText125(), leftClientRoot);
 
-        TwoWaySyncCheckBox.Text = string.Format(Environment.NewLine + "Synchronize in both directions. That is, all changes on ({0}) will be propagated to ({1}), and vice versa." + Environment.NewLine, clientRoot1, clientRoot2);
+        TwoWaySyncCheckBox.Text = string.Format(Environment.NewLine + "Synchronize in both directions. That is, all changes on ({0}) will be propagated to ({1}), and vice versa." + Environment.NewLine, leftClientRoot, rightClientRoot);
 
-        SetMoveLocationForLeftClient(clientRoot1);
-        SetMoveLocationForRightClient(clientRoot2);
+        SetMoveLocationForLeftClient(leftClientRoot);
+        SetMoveLocationForRightClient(rightClientRoot);
 
-        DeleteUniqueFromLeft.Text = string.Format(Environment.NewLine + "Delete files in ({0}) that are unique and {1} in ({2})." + Environment.NewLine, clientRoot1, LocalizedStrings.LocalizedText073(), clientRoot2);
-        DeleteUniqueFromRight.Text = string.Format(Environment.NewLine + "Delete files in ({0} {1}) that are unique and {2} in ({3})." + Environment.NewLine, LocalizedStrings.LocalizedText036(), clientRoot2, LocalizedStrings.LocalizedText073(), clientRoot1);
+        DeleteUniqueFromLeft.Text = string.Format(Environment.NewLine + "Delete files in ({0}) that are unique and {1} in ({2})." + Environment.NewLine, leftClientRoot, LocalizedStrings.LocalizedText073(), rightClientRoot);
+        DeleteUniqueFromRight.Text = string.Format(Environment.NewLine + "Delete files in ({0} {1}) that are unique and {2} in ({3})." + Environment.NewLine, LocalizedStrings.LocalizedText036(), rightClientRoot, LocalizedStrings.LocalizedText073(), leftClientRoot);
     }
 
     /// <summary>
     /// Joins a client name and its working directory with a slash to label one side, e.g. ("srv",
     /// "data") gives "srv/data". A null part formats as empty, giving "srv/".
     /// </summary>
-    private static string Helper(string clientName, string workingDirectory)
+    private static string GetClientRoot(string clientName, string workingDirectory)
     {
         return string.Format("{0}/{1}", clientName, workingDirectory);
     }
@@ -103,7 +103,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         string text;
         if (CleanUpRuleOfLeft.SelectedIndex is 1)
         {
-            text = string.Format(" {0} \"{1}/Old Files Folder\" {2} \"{3}\".", LocalizedStrings.LocalizedText036(), clientRoot, LocalizedStrings.LocalizedText125(), pMoveLocationFromLeft);
+            text = string.Format(" {0} \"{1}/Old Files Folder\" {2} \"{3}\".", LocalizedStrings.LocalizedText036(), clientRoot, LocalizedStrings.LocalizedText125(), _moveLocationFromLeft);
         }
         else
         {
@@ -117,7 +117,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         string moveText;
         if (CleanUpRuleOfRight.SelectedIndex is 1)
         {
-            moveText = string.Format(" {0} \"{1}/Old Files Folder\" {2} \"{3}\".", LocalizedStrings.LocalizedText036(), clientRoot, LocalizedStrings.LocalizedText125(), pMoveLocationFromRight);
+            moveText = string.Format(" {0} \"{1}/Old Files Folder\" {2} \"{3}\".", LocalizedStrings.LocalizedText036(), clientRoot, LocalizedStrings.LocalizedText125(), _moveLocationFromRight);
         }
         else
         {
@@ -223,9 +223,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// </summary>
     private void ChangedCleanUpRuleOfLeft_SelectedIndexChanged(object sender, EventArgs e)
     {
-        string root1 = Helper(LeftClientName, LeftClientWorkingDirectory);
-
-        SetMoveLocationForLeftClient(root1);
+        SetMoveLocationForLeftClient(GetClientRoot(LeftClientName, LeftClientWorkingDirectory));
         MoveLeftBrowseButton.Visible = CleanUpRuleOfLeft.SelectedIndex is 1;
     }
 
@@ -303,8 +301,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
     private void ChangedCleanUpRuleOfRight_SelectedIndexChanged(object sender, EventArgs e)
     {
-        string root2 = Helper(RightClientName, RightClientWorkingDirectory);
-        SetMoveLocationForRightClient(root2);
+        SetMoveLocationForRightClient(GetClientRoot(RightClientName, RightClientWorkingDirectory));
 
         this.MoveRightBrowseButton.Visible = CleanUpRuleOfRight.SelectedIndex is 1;
     }
@@ -317,16 +314,16 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     {
         using FolderBrowserDialog browser = new()
         {
-            SelectedPath = pMoveLocationFromLeft,
+            SelectedPath = _moveLocationFromLeft,
             Description = LocalizedStrings.LocalizedText114()
         };
 
         if (browser.ShowDialog() is DialogResult.OK)
         {
-            pMoveLocationFromLeft = browser.SelectedPath;
-            string root1 = string.Format("{0} {1}", LocalizedStrings.LocalizedText036(), Helper(LeftClientName, LeftClientWorkingDirectory));
+            _moveLocationFromLeft = browser.SelectedPath;
+            string leftClient = string.Format("{0} {1}", LocalizedStrings.LocalizedText036(), GetClientRoot(LeftClientName, LeftClientWorkingDirectory));
 
-            leftMoveLocationLb.Text = string.Format("Moving {0}'s 'Old Files Folder' {1} '{2}'.", root1, LocalizedStrings.LocalizedText125(), pMoveLocationFromLeft);
+            leftMoveLocationLb.Text = string.Format("Moving {0}'s 'Old Files Folder' {1} '{2}'.", leftClient, LocalizedStrings.LocalizedText125(), _moveLocationFromLeft);
         }
     }
 
@@ -334,16 +331,16 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     {
         using FolderBrowserDialog browser = new()
         {
-            SelectedPath = pMoveLocationFromRight,
+            SelectedPath = _moveLocationFromRight,
             Description = LocalizedStrings.LocalizedText114()
         };
 
         if (browser.ShowDialog() is DialogResult.OK)
         {
-            pMoveLocationFromRight = browser.SelectedPath;
-            string root2 = string.Format("{0} {1}", LocalizedStrings.LocalizedText036(), Helper(RightClientName, RightClientWorkingDirectory));
+            _moveLocationFromRight = browser.SelectedPath;
+            string rightClient = string.Format("{0} {1}", LocalizedStrings.LocalizedText036(), GetClientRoot(RightClientName, RightClientWorkingDirectory));
 
-            rightMoveLocationLb.Text = string.Format("Moving {0}'s 'Old Files Folder' {1} '{2}'.", root2, LocalizedStrings.LocalizedText125(), pMoveLocationFromRight);
+            rightMoveLocationLb.Text = string.Format("Moving {0}'s 'Old Files Folder' {1} '{2}'.", rightClient, LocalizedStrings.LocalizedText125(), _moveLocationFromRight);
         }
     }
 
@@ -429,7 +426,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// </summary>
     private void ReportSettings_Click(object? sender, EventArgs e)
     {
-        pTransferReportSettings.ShowDialog();
+        _transferReportSettingsForm.ShowDialog();
     }
 
     private void EditFiltersAndMatchers_Click(object sender, EventArgs e)
@@ -440,7 +437,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
             RightClientName = RightClientName
         };
 
-        DialogResult _ = ((Form)filters).ShowDialog();
+        filters.ShowDialog();
     }
 
     public IAutomatedTransferRule GetAutomatedTransferRules()
@@ -486,7 +483,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         if (GenerateWhereToFindFilesCheckBox.Checked is false) return;
 
         rules.ActionAfterTransferFromLeft = CleanUpRuleOfLeft.SelectedItem;
-        rules.LeftMoveLocation = CleanUpRuleOfLeft.SelectedItem is ActionAfterTransfer.Move ? pMoveLocationFromLeft : string.Empty;
+        rules.LeftMoveLocation = CleanUpRuleOfLeft.SelectedItem is ActionAfterTransfer.Move ? _moveLocationFromLeft : string.Empty;
     }
 
     /// <summary>
@@ -497,7 +494,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         if (QBmakesNewFilesCheckBox.Checked is false) return;
 
         rules.ActionAfterTransferFromRight = CleanUpRuleOfRight.SelectedItem;
-        rules.RightMoveLocation = CleanUpRuleOfRight.SelectedItem is ActionAfterTransfer.Move ? pMoveLocationFromRight : string.Empty;
+        rules.RightMoveLocation = CleanUpRuleOfRight.SelectedItem is ActionAfterTransfer.Move ? _moveLocationFromRight : string.Empty;
     }
 
     public FtpTransferCore.TransferRequest.FileConflictResolution GetFileConflictResolution() => FileConflictComboBox.SelectedConflictResolution;
@@ -509,7 +506,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// </summary>
     public ITransferReportSettings? GetTransferReportSettings()
     {
-        return this.IsToSaveTransferReport ? pTransferReportSettings.GetTransferReportSettings() : default;
+        return this.IsToSaveTransferReport ? _transferReportSettingsForm.GetTransferReportSettings() : default;
     }
 
     public bool IsToTurnOffComputerAfterComplete => TurnOffCheckBox.Checked;
@@ -528,6 +525,6 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     public string RightClientName { get; set; }
     public string RightClientWorkingDirectory { get; set; }
 
-    public override IPageNavigator PageNavigator => pPageNavigator;
+    public override IPageNavigator PageNavigator => _pageNavigator;
     #endregion
 }

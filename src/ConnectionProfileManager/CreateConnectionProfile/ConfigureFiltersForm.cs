@@ -43,7 +43,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // wired there, so these assignments also set the initial visibility. Failure mode
             // index 0 shows the retry-count controls, and persistence index 0 hides the
             // thread-abort controls.
-            cmbTransferSpeed.SelectedIndex = cmbConnectionPristince.SelectedIndex = cmbConnectionFailureSeverityLevel.SelectedIndex
+            cmbTransferSpeed.SelectedIndex = cmbConnectionPersistence.SelectedIndex = cmbConnectionFailureSeverityLevel.SelectedIndex
                 = cmbConnectionFailureMode.SelectedIndex = cmbTransferFailureSeverityLevel.SelectedIndex
                 = cmbIntervalBetweenRetry.SelectedIndex = 0;
             // Index 1 is the middle of the three entries each of these combos holds.
@@ -91,11 +91,11 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         {
             // Only the transfer speed and persistence controls follow this checkbox. The
             // thread-abort field is governed by visibility only.
-            bool isCheckedChecked = chkClientOptions.Checked;
+            bool isChecked = chkClientOptions.Checked;
 
-            cmbTransferSpeed.Enabled = isCheckedChecked;
-            lblTransferSpeed.Enabled = isCheckedChecked;
-            cmbConnectionPristince.Enabled = isCheckedChecked;
+            cmbTransferSpeed.Enabled = isChecked;
+            lblTransferSpeed.Enabled = isChecked;
+            cmbConnectionPersistence.Enabled = isChecked;
         }
 
         /// <summary>
@@ -193,15 +193,15 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         }
 
         /// <summary>
-        /// Handles the SelectedIndexChanged event of the cmbConnectionPristince control.
+        /// Handles the SelectedIndexChanged event of the cmbConnectionPersistence control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        void CmbConnectionPristince_SelectedIndexChanged(object sender, EventArgs e)
+        void CmbConnectionPersistence_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The thread-abort seconds field is shown for every persistence choice except the
             // first. Its range is 1 to 999, set in InitializeComponent.
-            bool isMaintained = cmbConnectionPristince.SelectedIndex != 0;
+            bool isMaintained = cmbConnectionPersistence.SelectedIndex != 0;
             numThreadAbortSeconds.Visible = isMaintained;
             lblThreadAbortSeconds.Visible = isMaintained;
         }
@@ -224,7 +224,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
             // The text is passed as both key and display text, which the duplicate checks above
             // depend on.
-            ListViewItem directoryItem = lstDataEncryption.Items.Add(directoryName, directoryName, -1);
+            lstDataEncryption.Items.Add(directoryName, directoryName, -1);
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.lblConnectionFailureMode = new System.Windows.Forms.Label();
             this.errConnection = new System.Windows.Forms.ErrorProvider(this.components);
             this.cmbConnectionFailureSeverityLevel = new DSUtilities.Controls.CueComboBox();
-            this.cmbConnectionPristince = new DSUtilities.Controls.CueComboBox();
+            this.cmbConnectionPersistence = new DSUtilities.Controls.CueComboBox();
             this.cmbTransferFailureSeverityLevel = new DSUtilities.Controls.CueComboBox();
             this.lblTransferSpeed = new System.Windows.Forms.Label();
             this.numRetryDelayMilliSeconds = new System.Windows.Forms.NumericUpDown();
@@ -414,7 +414,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.colAuthenticationEncryption = new System.Windows.Forms.ColumnHeader();
             this.lstAuthenticationEncryption = new System.Windows.Forms.ListView();
             this.mnsRemove = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextRemoveDataEncryption = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.lblLeftDependent = new System.Windows.Forms.Label();
             this.picLeftDependent = new System.Windows.Forms.PictureBox();
             this.picRightDependent = new System.Windows.Forms.PictureBox();
@@ -441,7 +441,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             ((System.ComponentModel.ISupportInitialize)(this.numRetryCount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errConnection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numRetryDelayMilliSeconds)).BeginInit();
-            this.contextMenuStrip2.SuspendLayout();
+            this.contextRemoveDataEncryption.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLeftDependent)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picRightDependent)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numThreadAbortSeconds)).BeginInit();
@@ -492,7 +492,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.pnlControlArea.Controls.Add(this.numRetryDelayMilliSeconds);
             this.pnlControlArea.Controls.Add(this.lblTransferSpeed);
             this.pnlControlArea.Controls.Add(this.cmbTransferFailureSeverityLevel);
-            this.pnlControlArea.Controls.Add(this.cmbConnectionPristince);
+            this.pnlControlArea.Controls.Add(this.cmbConnectionPersistence);
             this.pnlControlArea.Controls.Add(this.cmbConnectionFailureSeverityLevel);
             this.pnlControlArea.Controls.Add(this.cmbTransferSpeed);
             this.pnlControlArea.Controls.Add(this.groupLine2);
@@ -518,7 +518,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.pnlControlArea.Controls.SetChildIndex(this.groupLine2, 0);
             this.pnlControlArea.Controls.SetChildIndex(this.cmbTransferSpeed, 0);
             this.pnlControlArea.Controls.SetChildIndex(this.cmbConnectionFailureSeverityLevel, 0);
-            this.pnlControlArea.Controls.SetChildIndex(this.cmbConnectionPristince, 0);
+            this.pnlControlArea.Controls.SetChildIndex(this.cmbConnectionPersistence, 0);
             this.pnlControlArea.Controls.SetChildIndex(this.cmbTransferFailureSeverityLevel, 0);
             this.pnlControlArea.Controls.SetChildIndex(this.lblTransferSpeed, 0);
             this.pnlControlArea.Controls.SetChildIndex(this.numRetryDelayMilliSeconds, 0);
@@ -793,22 +793,22 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.cmbConnectionFailureSeverityLevel.Size = new System.Drawing.Size(61, 21);
             this.cmbConnectionFailureSeverityLevel.TabIndex = 18;
             // 
-            // cmbConnectionPristince
+            // cmbConnectionPersistence
             // 
-            this.cmbConnectionPristince.CueBannerText = null;
-            this.cmbConnectionPristince.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbConnectionPristince.Enabled = false;
-            this.cmbConnectionPristince.FormattingEnabled = true;
-            this.cmbConnectionPristince.Items.AddRange(new object[] {
+            this.cmbConnectionPersistence.CueBannerText = null;
+            this.cmbConnectionPersistence.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbConnectionPersistence.Enabled = false;
+            this.cmbConnectionPersistence.FormattingEnabled = true;
+            this.cmbConnectionPersistence.Items.AddRange(new object[] {
             StringPool.ReadString(1746),
             StringPool.ReadString(1757),
             StringPool.ReadString(1780)});
-            this.cmbConnectionPristince.Location = new System.Drawing.Point(226, 217);
-            this.cmbConnectionPristince.Name = StringPool.ReadString(1809);
-            this.cmbConnectionPristince.ShowCueBanner = false;
-            this.cmbConnectionPristince.Size = new System.Drawing.Size(94, 21);
-            this.cmbConnectionPristince.TabIndex = 14;
-            this.cmbConnectionPristince.SelectedIndexChanged += new System.EventHandler(this.CmbConnectionPristince_SelectedIndexChanged);
+            this.cmbConnectionPersistence.Location = new System.Drawing.Point(226, 217);
+            this.cmbConnectionPersistence.Name = StringPool.ReadString(1809);
+            this.cmbConnectionPersistence.ShowCueBanner = false;
+            this.cmbConnectionPersistence.Size = new System.Drawing.Size(94, 21);
+            this.cmbConnectionPersistence.TabIndex = 14;
+            this.cmbConnectionPersistence.SelectedIndexChanged += new System.EventHandler(this.CmbConnectionPersistence_SelectedIndexChanged);
             // 
             // cmbTransferFailureSeverityLevel
             // 
@@ -920,12 +920,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.mnsRemove.Text = StringPool.ReadString(2330);
             this.mnsRemove.Click += new System.EventHandler(this.BtnEncryptionAuthenticationDelete_Click);
             // 
-            // contextMenuStrip2
+            // contextRemoveDataEncryption
             // 
-            this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextRemoveDataEncryption.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnsRemove});
-            this.contextMenuStrip2.Name = StringPool.ReadString(2407);
-            this.contextMenuStrip2.Size = new System.Drawing.Size(118, 26);
+            this.contextRemoveDataEncryption.Name = StringPool.ReadString(2407);
+            this.contextRemoveDataEncryption.Size = new System.Drawing.Size(118, 26);
             // 
             // lblLeftDependent
             // 
@@ -1200,7 +1200,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // 
             this.lstDataEncryption.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colDataEncryption});
-            this.lstDataEncryption.ContextMenuStrip = this.contextMenuStrip2;
+            this.lstDataEncryption.ContextMenuStrip = this.contextRemoveDataEncryption;
             this.lstDataEncryption.Enabled = false;
             this.lstDataEncryption.Location = new System.Drawing.Point(30, 454);
             this.lstDataEncryption.Name = StringPool.ReadString(3919);
@@ -1239,7 +1239,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             ((System.ComponentModel.ISupportInitialize)(this.numRetryCount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errConnection)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numRetryDelayMilliSeconds)).EndInit();
-            this.contextMenuStrip2.ResumeLayout(false);
+            this.contextRemoveDataEncryption.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picLeftDependent)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picRightDependent)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numThreadAbortSeconds)).EndInit();
@@ -1265,7 +1265,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private ContextMenuStrip contextRemove;
         private ListView lstDataEncryption;
         private ColumnHeader colDataEncryption;
-        private ContextMenuStrip contextMenuStrip2;
+        private ContextMenuStrip contextRemoveDataEncryption;
         private ToolStripMenuItem mnsRemove;
         private Button btnRightDependent;
         private Button btnLeftDependent;
@@ -1288,7 +1288,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private NumericUpDown numRetryDelayMilliSeconds;
         private Label lblTransferSpeed;
         private DSUtilities.Controls.CueComboBox cmbTransferFailureSeverityLevel;
-        private DSUtilities.Controls.CueComboBox cmbConnectionPristince;
+        private DSUtilities.Controls.CueComboBox cmbConnectionPersistence;
         private DSUtilities.Controls.CueComboBox cmbConnectionFailureSeverityLevel;
         private DSUtilities.Controls.CueComboBox cmbTransferSpeed;
         private DSUtilities.Controls.GroupLine groupLine2;

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using Bootstrap;
 
 namespace ConnectionProfileManager.CreateConnectionProfile
@@ -14,7 +13,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
     {
         #region Constructor
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionPageData()
         {
             StartupNotice.ShowNoticeOnce();
@@ -30,17 +28,13 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         /// </summary>
         public FtpTransferCore.ClientSettings.IClientSettings SourceFolderSettings
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public FtpTransferCore.ClientSettings.IClientSettings DestinationFolderSettings
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Bootstrap;
 using DSUtilities.Templates.Wizard;
 
@@ -21,7 +20,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         #region Constructor
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionPageNavigator( ICreateConnectionProfileWizard wizard )
         {
             StartupNotice.ShowNoticeOnce();
@@ -32,7 +30,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         #region Public methods
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public IPage MoveNext()
         {
             // Going forward always leaves a step to return to, so Back is shown.
@@ -41,7 +38,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             return GetNextPage();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public IPage MoveBack()
         {
             // The connection-type step is the first step, so Back is hidden there and Help is
@@ -58,7 +54,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         #region Private methods
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private IPage GetNextPage()
         {
             // Folder settings are copied into the create-profile page on both branches. The
@@ -95,7 +90,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ConfigureCreateProfilePage( IPage nextPage )
         {
             // This must run while the connection page is still current, because it reads that
@@ -107,7 +101,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             nextPageData.DestinationFolderSettings = connectionPageData.DestinationFolderSettings;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ConfigureAutomatedProfilePage( IAutomatedProfileSettingsPage page )
         {
             var pageData = (IConnectionPageData)mWizard.CurrentPage.GetPageData();
@@ -120,7 +113,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             page.RightClientWorkingDirectory = GetClientWorkingDirectory( pageData.DestinationFolderSettings );
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetClientName( FtpTransferCore.ClientSettings.IClientSettings clientSettings )
         {
             var ftpClientSettings = clientSettings as FtpTransferCore.ClientSettings.IFtpClientSettings;
@@ -135,7 +127,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             return ftpClientSettings.FtpConnectionSettings.Host;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetClientWorkingDirectory( FtpTransferCore.ClientSettings.IClientSettings clientSettings )
         {
             var ftpClientSettings = clientSettings as FtpTransferCore.ClientSettings.IFtpClientSettings;
@@ -149,7 +140,6 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             return GetFtpWorkingDirectory( ftpClientSettings );
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetFtpWorkingDirectory( FtpTransferCore.ClientSettings.IFtpClientSettings ftpClientSettings )
         {
             // One particular directory value is returned unchanged rather than reduced to its last

@@ -133,7 +133,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 			// Below the limit the page refuses to advance; the dialog result is not used.
 			if (freeSpace < HUNDRED_MEGABYTES)
 			{
-				DialogResult result = m_MessageBox.Show(string.Format(LocalizedStrings.LocalizedText077(), Path.GetPathRoot(System.Environment.SystemDirectory + Path.DirectorySeparatorChar)),
+				m_MessageBox.Show(string.Format(LocalizedStrings.LocalizedText077(), Path.GetPathRoot(System.Environment.SystemDirectory + Path.DirectorySeparatorChar)),
 												LocalizedStrings.LocalizedText078(),
 												MessageBoxButtons.OK,
 												MessageBoxIcon.Error);

@@ -6,7 +6,6 @@ using ConnectionProfileManager.LocalFolderSettings;
 using DSUtilities;
 using DSUtilities.Templates.Wizard;
 using Resources;
-using ResourceStrings = Resources;
 using TransferProfiles;
 
 namespace ConnectionProfileManager.CreateConnectionProfile
@@ -158,7 +157,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             var newHeight = GetNewHeight(pageHeight);
 
             // Saves the current Y before any move, so ResetHeight can put the window back here.
-            _newCombinedLauncherFormY = Location.Y;
+            _savedLocationY = Location.Y;
 
             var workingAreaHeight = Screen.PrimaryScreen.WorkingArea.Height;
             if(Location.Y + newHeight >= workingAreaHeight)
@@ -220,9 +219,9 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         /// </summary>
         private void SetNewYWithoutChangingCurrentY(int yShiftedUp)
         {
-            LocationChanged -= CombinedLauncherForm_LocationChanged_SafeStoreOriginalY;
+            LocationChanged -= CreateConnectionProfileWizard_LocationChanged;
             Location = new Point(Location.X, yShiftedUp);
-            LocationChanged += CombinedLauncherForm_LocationChanged_SafeStoreOriginalY;
+            LocationChanged += CreateConnectionProfileWizard_LocationChanged;
         }
         #endregion
 
@@ -241,7 +240,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             Height = _originalHeight;
             // Restores the Y saved by IncreaseHeight, or the one recorded by the LocationChanged
             // handler, which keeps any move the user made in between.
-            Location = new Point(Location.X, _newCombinedLauncherFormY);
+            Location = new Point(Location.X, _savedLocationY);
         }
 
 
@@ -276,7 +275,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         protected override void btnNext_Click(object sender, EventArgs e)
         {
             // This seems to fix the case where the wizard on a secondary monitor does not register the next button click
-            var tempBool = btnNext.Focus();
+            btnNext.Focus();
 
             _logic.NextClick();
         }
@@ -288,7 +287,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         protected override void btnBack_Click(object sender, EventArgs e)
         {
             // This seems to fix the case where the wizard on a secondary monitor does not register the back button click
-            var tempBool = btnBack.Focus();
+            btnBack.Focus();
 
             _logic.BackClick();
         }
@@ -309,18 +308,18 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         }
 
 
-        //The y of the window for the Combined Launcher. Used to go back to the original position after an increase then reset of the height.
-        private int _newCombinedLauncherFormY;
+        //The y of the wizard window. Used to go back to the original position after an increase then reset of the height.
+        private int _savedLocationY;
         private int _originalHeight;
 
 
         //I needed to store the location when the location change through my logic, so that the original position can be restored after a height increase then reset. 
-        private void CombinedLauncherForm_LocationChanged_SafeStoreOriginalY(object sender, EventArgs e)
+        private void CreateConnectionProfileWizard_LocationChanged(object sender, EventArgs e)
         {
             // Keeps the saved Y in step with moves made by the user. Moves made by
             // SetNewYWithoutChangingCurrentY are excluded because the handler is detached during
             // them.
-            _newCombinedLauncherFormY = Location.Y;
+            _savedLocationY = Location.Y;
         }
 
 
@@ -365,7 +364,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // pnlBottomButtons
             // 
             pnlBottomButtons.Controls.Add(btnHelp);
-            resources.ApplyResources(pnlBottomButtons, ResourceStrings.StringPool.ReadString(4397));
+            resources.ApplyResources(pnlBottomButtons, StringPool.ReadString(4397));
             pnlBottomButtons.Controls.SetChildIndex(btnFinish, 0);
             pnlBottomButtons.Controls.SetChildIndex(btnCancel, 0);
             pnlBottomButtons.Controls.SetChildIndex(btnNext, 0);
@@ -374,43 +373,43 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // 
             // btnCancel
             // 
-            resources.ApplyResources(btnCancel, ResourceStrings.StringPool.ReadString(572));
+            resources.ApplyResources(btnCancel, StringPool.ReadString(572));
             // 
             // pnlBase
             // 
             pnlBase.BorderStyle = BorderStyle.None;
-            resources.ApplyResources(pnlBase, ResourceStrings.StringPool.ReadString(4430));
+            resources.ApplyResources(pnlBase, StringPool.ReadString(4430));
             // 
             // btnBack
             // 
-            resources.ApplyResources(btnBack, ResourceStrings.StringPool.ReadString(4445));
+            resources.ApplyResources(btnBack, StringPool.ReadString(4445));
             // 
             // btnNext
             // 
-            resources.ApplyResources(btnNext, ResourceStrings.StringPool.ReadString(4460));
+            resources.ApplyResources(btnNext, StringPool.ReadString(4460));
             // 
             // btnFinish
             // 
-            resources.ApplyResources(btnFinish, ResourceStrings.StringPool.ReadString(4475));
+            resources.ApplyResources(btnFinish, StringPool.ReadString(4475));
             btnFinish.Click += btnFinish_Click;
             // 
             // btnHelp
             // 
-            resources.ApplyResources(btnHelp, ResourceStrings.StringPool.ReadString(4494));
-            btnHelp.Name = ResourceStrings.StringPool.ReadString(4494);
+            resources.ApplyResources(btnHelp, StringPool.ReadString(4494));
+            btnHelp.Name = StringPool.ReadString(4494);
             btnHelp.UseVisualStyleBackColor = true;
             btnHelp.Click += OnbtnHelpClick;
             // 
             // CreateConnectionProfileWizard
             // 
             AcceptButton = btnNext;
-            resources.ApplyResources(this, ResourceStrings.StringPool.ReadString(4331));
+            resources.ApplyResources(this, StringPool.ReadString(4331));
             AutoScaleMode = AutoScaleMode.Font;
-            Name = ResourceStrings.StringPool.ReadString(4509);
+            Name = StringPool.ReadString(4509);
             ShowIcon = false;
             ShowInTaskbar = false;
             Load += CreateConnectionProfileWizard_Load;
-            LocationChanged += CombinedLauncherForm_LocationChanged_SafeStoreOriginalY;
+            LocationChanged += CreateConnectionProfileWizard_LocationChanged;
             HelpRequested += CreateConnectionProfileWizard_HelpRequested;
             pnlBottomButtons.ResumeLayout(false);
             ResumeLayout(false);

@@ -48,7 +48,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             SubscribeToChangeCancelButtonRequestedEvent();
         }
 
-        #region Helpers
+        #region Fields
 
         private readonly ICreateConnectionProfileWizard _createConnectionProfileWizard;
         private readonly ISelectConnectionTypePage _selectConnectionTypePage;
@@ -58,7 +58,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private readonly ICreateConnectionProfilePage _createConnectionProfilePage;
         private readonly IAutomatedProfileSettingsPage _automatedProfileSettingsPage;
 
-        #endregion Helpers
+        #endregion Fields
 
 
         #region Navigation
@@ -135,8 +135,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private ProfileType GetProfileType()
         {
             var selectConnectionProfilePageData = _createConnectionProfileWizard.GetPageData(typeof(SelectConnectionTypePage)) as ISelectConnectionTypePageData;
-            var profileType = selectConnectionProfilePageData.ProfileType;
-            return profileType;
+            return selectConnectionProfilePageData.ProfileType;
         }
 
 

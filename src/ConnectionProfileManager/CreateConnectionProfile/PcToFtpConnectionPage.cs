@@ -13,7 +13,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
 
         private readonly IPageNavigator _pageNavigator;
         private readonly PcToFtpConnectionPageLogic _pageLogic;
-        private event EventHandler<ChangeCancelButtonRequestedEventArgs> BackForFtpConnectionPage;
+        private event EventHandler<ChangeCancelButtonRequestedEventArgs> changeCancelButtonRequested;
         private readonly object _syncObject;
 
         public override IPageNavigator PageNavigator {
@@ -64,12 +64,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
         public event EventHandler<ChangeCancelButtonRequestedEventArgs> ChangeCancelButtonRequested {
             add {
                 lock (_syncObject) {
-                    BackForFtpConnectionPage += value;
+                    changeCancelButtonRequested += value;
                 }
             }
             remove {
                 lock (_syncObject) {
-                    BackForFtpConnectionPage -= value;
+                    changeCancelButtonRequested -= value;
                 }
             }
         }
@@ -80,8 +80,8 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
         /// </summary>
         public void RaiseChangeCancelButtonRequestedEvent(ChangeCancelButtonRequestedEventArgs args) {
             lock (_syncObject) {
-                if (BackForFtpConnectionPage != null) {
-                    BackForFtpConnectionPage(this, args);
+                if (changeCancelButtonRequested != null) {
+                    changeCancelButtonRequested(this, args);
                 }
             }
         }

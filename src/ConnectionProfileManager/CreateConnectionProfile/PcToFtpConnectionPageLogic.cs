@@ -37,13 +37,13 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
         /// validated and gets no marks.
         /// </summary>
         public bool ValidatePage() {
-            OldDataImporterClearErrorProvider();
+            ClearErrorProviders();
 
             return _sourceControl.Validate() && _destinationControl.Validate();
         }
 
         public void ClearErrorProviderRequested() {
-            OldDataImporterClearErrorProvider();
+            ClearErrorProviders();
         }
 
         /// <summary>
@@ -63,14 +63,14 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
         /// Error marks left from an earlier visit are removed whenever the page is shown again.
         /// </summary>
         public void PageShown() {
-            OldDataImporterClearErrorProvider();
+            ClearErrorProviders();
         }
 
         #endregion
 
         #region Private Methods
 
-        private void OldDataImporterClearErrorProvider() {
+        private void ClearErrorProviders() {
             _sourceControl.ClearErrorProvider();
             _destinationControl.ClearErrorProvider();
         }

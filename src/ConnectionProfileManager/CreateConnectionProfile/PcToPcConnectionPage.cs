@@ -11,7 +11,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
     public sealed partial class PcToPcConnectionPage : Page, IPcToPcConnectionPage {
         private readonly IPageNavigator _pageNavigator;
         private readonly PcToPcConnectionPageLogic _pageLogic;
-        private event EventHandler<ChangeCancelButtonRequestedEventArgs> BackForLocalFolderSettingsPage;
+        private event EventHandler<ChangeCancelButtonRequestedEventArgs> changeCancelButtonRequested;
         private readonly object _syncObject;
         public override IPageNavigator PageNavigator {
             get { return _pageNavigator; }
@@ -56,12 +56,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
         public event EventHandler<ChangeCancelButtonRequestedEventArgs> ChangeCancelButtonRequested {
             add {
                 lock (_syncObject) {
-                    BackForLocalFolderSettingsPage += value;
+                    changeCancelButtonRequested += value;
                 }
             }
             remove {
                 lock (_syncObject) {
-                    BackForLocalFolderSettingsPage -= value;
+                    changeCancelButtonRequested -= value;
                 }
             }
         }
@@ -72,8 +72,8 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
         /// </summary>
         public void RaiseChangeCancelButtonRequestedEvent(ChangeCancelButtonRequestedEventArgs args) {
             lock (_syncObject) {
-                if (BackForLocalFolderSettingsPage != null) {
-                    BackForLocalFolderSettingsPage(this, args);
+                if (changeCancelButtonRequested != null) {
+                    changeCancelButtonRequested(this, args);
                 }
             }
         }

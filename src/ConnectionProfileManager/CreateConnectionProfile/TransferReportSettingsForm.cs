@@ -178,7 +178,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         {
             // Runs the same checks used on Save. The result is ignored here; the error icons are
             // the only feedback.
-            var result = ValidateEmailServerSettings();
+            ValidateEmailServerSettings();
         }
 
         private bool ValidateEmailServerSettings()
@@ -346,7 +346,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
                 {
                     return true;
                 }
-                else if (validationResult.Result == PathValidationResultType.NonExistentPath && InitiateOldFolderCreation())
+                else if (validationResult.Result == PathValidationResultType.NonExistentPath && InitiateFolderCreation())
                 {
                     return true;
                 }
@@ -365,7 +365,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         /// Returns false only for DirectoryCreationFailedException; any other exception from
         /// CreateDirectory propagates to the caller.
         /// </summary>
-        private bool InitiateOldFolderCreation()
+        private bool InitiateFolderCreation()
         {
             try
             {

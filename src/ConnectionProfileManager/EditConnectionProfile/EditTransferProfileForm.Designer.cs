@@ -80,8 +80,8 @@ namespace ConnectionProfileManager.EditConnectionProfile
         {
             m_source_ftp_connection_settings_control = new ConnectionProfileManager.FtpConnection.FtpConnectionSettingsControl();
             m_destination_ftp_connection_settings_control = new ConnectionProfileManager.FtpConnection.FtpConnectionSettingsControl();
-            m_destination_sql_local_folder_settings_control = new LocalFolderSettingsViews.LocalFolderSettingsView();
-            m_source_sql_local_folder_settings_control = new LocalFolderSettingsViews.LocalFolderSettingsView();
+            m_destination_local_folder_settings_control = new LocalFolderSettingsViews.LocalFolderSettingsView();
+            m_source_local_folder_settings_control = new LocalFolderSettingsViews.LocalFolderSettingsView();
             components = new System.ComponentModel.Container();
             ProfileDetailsLabel = new System.Windows.Forms.Label();
             ProfileDetailsLabelUnderline = new DSUtilities.Controls.GroupLine();
@@ -92,10 +92,10 @@ namespace ConnectionProfileManager.EditConnectionProfile
             SettingsCancelButton = new System.Windows.Forms.Button();
             SourceTypeContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
             m_source_local_folder_context_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            m_source_sql_context_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            m_source_ftp_context_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             DestinationTypeContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
             DestinationLocalFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            destinationSqlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            destinationFtpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             m_error_provider = new System.Windows.Forms.ErrorProvider(components);
             SourceConnectionTypeComboBox = new ImageComboBox();
             DestinationConnectionTypeComboBox = new ImageComboBox();
@@ -129,11 +129,11 @@ namespace ConnectionProfileManager.EditConnectionProfile
             pnlControlArea.Controls.Add(DestinationConnectionTypeComboBox);
             pnlControlArea.Controls.Add(m_source_ftp_connection_settings_control);
             pnlControlArea.Controls.Add(m_destination_ftp_connection_settings_control);
-            pnlControlArea.Controls.Add(m_source_sql_local_folder_settings_control);
-            pnlControlArea.Controls.Add(m_destination_sql_local_folder_settings_control);
+            pnlControlArea.Controls.Add(m_source_local_folder_settings_control);
+            pnlControlArea.Controls.Add(m_destination_local_folder_settings_control);
             pnlControlArea.Size = new System.Drawing.Size(702, 389);
-            pnlControlArea.Controls.SetChildIndex(m_destination_sql_local_folder_settings_control, 0);
-            pnlControlArea.Controls.SetChildIndex(m_source_sql_local_folder_settings_control, 0);
+            pnlControlArea.Controls.SetChildIndex(m_destination_local_folder_settings_control, 0);
+            pnlControlArea.Controls.SetChildIndex(m_source_local_folder_settings_control, 0);
             pnlControlArea.Controls.SetChildIndex(m_destination_ftp_connection_settings_control, 0);
             pnlControlArea.Controls.SetChildIndex(m_source_ftp_connection_settings_control, 0);
             pnlControlArea.Controls.SetChildIndex(DestinationConnectionTypeComboBox, 0);
@@ -213,31 +213,31 @@ namespace ConnectionProfileManager.EditConnectionProfile
             m_destination_ftp_connection_settings_control.ClearErrorProvidersRequested += HandleClearErrorProvidersRequested;
             m_destination_ftp_connection_settings_control.SettingsChanged += HandleSettingsChanged;
             // 
-            // m_destination_sql_local_folder_settings_control
+            // m_destination_local_folder_settings_control
             // 
-            m_destination_sql_local_folder_settings_control.BackColor = System.Drawing.Color.Transparent;
-            m_destination_sql_local_folder_settings_control.BrowseButtonText = "&Browse for a folder to upload from";
-            m_destination_sql_local_folder_settings_control.FolderLableText = "Destination &Folder Path";
-            m_destination_sql_local_folder_settings_control.FolderPath = "";
-            m_destination_sql_local_folder_settings_control.IsSource = false;
-            m_destination_sql_local_folder_settings_control.Location = new System.Drawing.Point(373, 154);
-            m_destination_sql_local_folder_settings_control.Name = "m_destination_sql_local_folder_settings_control";
-            m_destination_sql_local_folder_settings_control.Size = new System.Drawing.Size(328, 230);
-            m_destination_sql_local_folder_settings_control.TabIndex = 9;
-            m_destination_sql_local_folder_settings_control.ChangeCancelButtonRequested += HandleChangeCancelButtonRequested;
+            m_destination_local_folder_settings_control.BackColor = System.Drawing.Color.Transparent;
+            m_destination_local_folder_settings_control.BrowseButtonText = "&Browse for a folder to upload from";
+            m_destination_local_folder_settings_control.FolderLableText = "Destination &Folder Path";
+            m_destination_local_folder_settings_control.FolderPath = "";
+            m_destination_local_folder_settings_control.IsSource = false;
+            m_destination_local_folder_settings_control.Location = new System.Drawing.Point(373, 154);
+            m_destination_local_folder_settings_control.Name = "m_destination_local_folder_settings_control";
+            m_destination_local_folder_settings_control.Size = new System.Drawing.Size(328, 230);
+            m_destination_local_folder_settings_control.TabIndex = 9;
+            m_destination_local_folder_settings_control.ChangeCancelButtonRequested += HandleChangeCancelButtonRequested;
             // 
-            // m_source_sql_local_folder_settings_control
+            // m_source_local_folder_settings_control
             // 
-            m_source_sql_local_folder_settings_control.BackColor = System.Drawing.Color.Transparent;
-            m_source_sql_local_folder_settings_control.BrowseButtonText = "&Browse for a folder to download to";
-            m_source_sql_local_folder_settings_control.FolderLableText = "Source &Folder Path";
-            m_source_sql_local_folder_settings_control.FolderPath = "";
-            m_source_sql_local_folder_settings_control.IsSource = true;
-            m_source_sql_local_folder_settings_control.Location = new System.Drawing.Point(30, 154);
-            m_source_sql_local_folder_settings_control.Name = "m_source_sql_local_folder_settings_control";
-            m_source_sql_local_folder_settings_control.Size = new System.Drawing.Size(327, 230);
-            m_source_sql_local_folder_settings_control.TabIndex = 6;
-            m_source_sql_local_folder_settings_control.ChangeCancelButtonRequested += HandleChangeCancelButtonRequested;
+            m_source_local_folder_settings_control.BackColor = System.Drawing.Color.Transparent;
+            m_source_local_folder_settings_control.BrowseButtonText = "&Browse for a folder to download to";
+            m_source_local_folder_settings_control.FolderLableText = "Source &Folder Path";
+            m_source_local_folder_settings_control.FolderPath = "";
+            m_source_local_folder_settings_control.IsSource = true;
+            m_source_local_folder_settings_control.Location = new System.Drawing.Point(30, 154);
+            m_source_local_folder_settings_control.Name = "m_source_local_folder_settings_control";
+            m_source_local_folder_settings_control.Size = new System.Drawing.Size(327, 230);
+            m_source_local_folder_settings_control.TabIndex = 6;
+            m_source_local_folder_settings_control.ChangeCancelButtonRequested += HandleChangeCancelButtonRequested;
             // 
             // ProfileDetailsLabel
             // 
@@ -320,7 +320,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // 
             SourceTypeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             m_source_local_folder_context_menu_item,
-            m_source_sql_context_menu_item});
+            m_source_ftp_context_menu_item});
             SourceTypeContextMenu.Name = "m_source_type_context_menu";
             SourceTypeContextMenu.Size = new System.Drawing.Size(196, 64);
             // 
@@ -335,22 +335,22 @@ namespace ConnectionProfileManager.EditConnectionProfile
             m_source_local_folder_context_menu_item.Text = "Local folder";
             m_source_local_folder_context_menu_item.Click += HandleSourceLocalFolderMenuItemClicked;
             // 
-            // m_source_sql_context_menu_item
+            // m_source_ftp_context_menu_item
             // 
-            m_source_sql_context_menu_item.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            m_source_sql_context_menu_item.Image = global::Properties.ImageResources.ResourceBitmap06;
-            m_source_sql_context_menu_item.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            m_source_sql_context_menu_item.Name = "m_sql_context_menu_item";
-            m_source_sql_context_menu_item.Size = new System.Drawing.Size(195, 30);
-            m_source_sql_context_menu_item.Tag = "e4O0msXmUq";
-            m_source_sql_context_menu_item.Text = "FTP";
-            m_source_sql_context_menu_item.Click += HandleSourceFtpMenuItemClicked;
+            m_source_ftp_context_menu_item.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            m_source_ftp_context_menu_item.Image = global::Properties.ImageResources.ResourceBitmap06;
+            m_source_ftp_context_menu_item.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            m_source_ftp_context_menu_item.Name = "m_ftp_context_menu_item";
+            m_source_ftp_context_menu_item.Size = new System.Drawing.Size(195, 30);
+            m_source_ftp_context_menu_item.Tag = "e4O0msXmUq";
+            m_source_ftp_context_menu_item.Text = "FTP";
+            m_source_ftp_context_menu_item.Click += HandleSourceFtpMenuItemClicked;
             // 
             // DestinationTypeContextMenu
             // 
             DestinationTypeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             DestinationLocalFolderMenuItem,
-            destinationSqlMenuItem});
+            destinationFtpMenuItem});
             DestinationTypeContextMenu.Name = "m_source_type_context_menu";
             DestinationTypeContextMenu.Size = new System.Drawing.Size(196, 64);
             // 
@@ -365,16 +365,16 @@ namespace ConnectionProfileManager.EditConnectionProfile
             DestinationLocalFolderMenuItem.Text = "Local folder";
             DestinationLocalFolderMenuItem.Click += HandleDestinationLocalFolderMenuItemClicked;
             // 
-            // destinationSqlMenuItem
+            // destinationFtpMenuItem
             // 
-            destinationSqlMenuItem.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            destinationSqlMenuItem.Image = global::Properties.ImageResources.ResourceBitmap06;
-            destinationSqlMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            destinationSqlMenuItem.Name = "m_sql_context_menu_item";
-            destinationSqlMenuItem.Size = new System.Drawing.Size(195, 30);
-            destinationSqlMenuItem.Tag = "e4O0msXmUq";
-            destinationSqlMenuItem.Text = "FTP";
-            destinationSqlMenuItem.Click += HandleDestinationFtpMenuItemClicked;
+            destinationFtpMenuItem.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            destinationFtpMenuItem.Image = global::Properties.ImageResources.ResourceBitmap06;
+            destinationFtpMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            destinationFtpMenuItem.Name = "m_ftp_context_menu_item";
+            destinationFtpMenuItem.Size = new System.Drawing.Size(195, 30);
+            destinationFtpMenuItem.Tag = "e4O0msXmUq";
+            destinationFtpMenuItem.Text = "FTP";
+            destinationFtpMenuItem.Click += HandleDestinationFtpMenuItemClicked;
             // 
             // m_error_provider
             // 
@@ -498,7 +498,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         /// </summary>
         public ILocalFolderSettingsControl SourceLocalFolderSettingsControl
         {
-            get { return m_source_sql_local_folder_settings_control; }
+            get { return m_source_local_folder_settings_control; }
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         /// </summary>
         public ILocalFolderSettingsControl DestinationLocalFolderSettingsControl
         {
-            get { return m_destination_sql_local_folder_settings_control; }
+            get { return m_destination_local_folder_settings_control; }
         }
 
         /// <summary>
@@ -700,8 +700,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         /// <param name="e">related event args</param>
         private void HandleSettingsOkButtonClicked(object sender, EventArgs e)
         {
-            // ReSharper disable once UnusedVariable
-            var was_focus_set = SettingsOkButton.Focus();
+            SettingsOkButton.Focus();
 
             m_edit_profile_logic.OkClicked();
         }
@@ -848,7 +847,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         /// <summary>
         /// Button for showing FTP settings.
         /// </summary>
-        private System.Windows.Forms.ToolStripMenuItem m_source_sql_context_menu_item;
+        private System.Windows.Forms.ToolStripMenuItem m_source_ftp_context_menu_item;
 
         /// <summary>
         /// Button for showing local folder settings.
@@ -863,7 +862,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         /// <summary>
         /// Button for showing FTP settings.
         /// </summary>
-        private System.Windows.Forms.ToolStripMenuItem destinationSqlMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem destinationFtpMenuItem;
 
         /// <summary>
         /// Button for showing local folder settings.
@@ -877,12 +876,12 @@ namespace ConnectionProfileManager.EditConnectionProfile
         /// <summary>
         /// User interface control for presenting settings specific to setting up local folder destination search paths.
         /// </summary>
-        private LocalFolderSettingsView m_destination_sql_local_folder_settings_control;
+        private LocalFolderSettingsView m_destination_local_folder_settings_control;
 
         /// <summary>
         /// User interface control for presenting settings specific to setting up a source search paths as local folders.
         /// </summary>
-        private LocalFolderSettingsView m_source_sql_local_folder_settings_control;
+        private LocalFolderSettingsView m_source_local_folder_settings_control;
 
         /// <summary>
         /// User interface control for presenting settings specific to setting up a source search path that is an

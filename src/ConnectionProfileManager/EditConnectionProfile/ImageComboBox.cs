@@ -10,7 +10,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
     /// </summary>
     public class ImageComboBox : Button
     {
-        private static readonly int buttonWidth = SystemInformation.Border3DSize.Width;
+        private static readonly int border3DWidth = SystemInformation.Border3DSize.Width;
         private int selectedIndex;
         private System.ComponentModel.IContainer components;
 
@@ -102,7 +102,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
         {
             // The arrow area is 13 pixels wide, starting 21 pixels left of the right edge.
             var arrowContainerArea = new Rectangle(ClientRectangle.Right - 18 - 3, 0, 13, ClientRectangle.Height);
-            var centerPoint = new Point(Convert.ToInt32(arrowContainerArea.Left + arrowContainerArea.Width / 2), Convert.ToInt32(arrowContainerArea.Top + arrowContainerArea.Height / 2));
+            var centerPoint = new Point(arrowContainerArea.Left + arrowContainerArea.Width / 2, arrowContainerArea.Top + arrowContainerArea.Height / 2);
             // Odd widths round the centre right by one pixel; with width 13 the centre moves from
             // Left + 6 to Left + 7.
             centerPoint.X += arrowContainerArea.Width % 2;
@@ -156,12 +156,12 @@ namespace ConnectionProfileManager.EditConnectionProfile
 
             foreach (var item in DropDownMenu.Items)
             {
-                var dItem = (ToolStripItem) item;
-                if (dItem == null)
+                var dropDownMenuItem = (ToolStripItem) item;
+                if (dropDownMenuItem == null)
                     return;
                 // Matching is by text, so every item sharing the clicked item's text reapplies the
                 // same text and image.
-                if (e.ClickedItem.Text != dItem.Text)
+                if (e.ClickedItem.Text != dropDownMenuItem.Text)
                     continue;
                 this.Text = e.ClickedItem.Text;
                 this.Image = e.ClickedItem.Image;
@@ -194,7 +194,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
                 // plus the 3D border width.
                 if (TextRenderer.MeasureText(this.Text, this.Font).Width + 18 > preferredSize.Width)
                 {
-                    return preferredSize + new Size(18 + buttonWidth, 0);
+                    return preferredSize + new Size(18 + border3DWidth, 0);
                 }
             }
 
