@@ -24,8 +24,7 @@ namespace ConnectionProfileManager
             
             var source = GetProfileSettingsDefaultName(sourceFolderSettings);
             var destination = GetProfileSettingsDefaultName(destinationFolderSettings);
-            var result = $"{source} -> {destination}";
-            return result;
+            return $"{source} -> {destination}";
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace LocalFolderSettingsViews
         private IContainer components;
         private Panel panel;
         private Label labelFolder;
-        private PathTextBox pathTextBoxPath;
+        private PathTextBox folderPathTextBox;
         private Button buttonBrowse;
         private ErrorProvider errorProvider;
 
@@ -58,13 +58,13 @@ namespace LocalFolderSettingsViews
 
         public string FolderPath
         {
-            get => this.pathTextBoxPath.Text;
-            set => this.pathTextBoxPath.Text = value;
+            get => this.folderPathTextBox.Text;
+            set => this.folderPathTextBox.Text = value;
         }
 
         public IClientSettings FolderSettings => this.logic.GetFolderSettings();
 
-        public string FolderLableText
+        public string FolderLabelText
         {
             get => this.labelFolder.Text;
             set => this.labelFolder.Text = value;
@@ -78,9 +78,9 @@ namespace LocalFolderSettingsViews
 
         public void SetErrorProvider(string errorMessage)
         {
-            this.errorProvider.SetError(this.pathTextBoxPath, errorMessage);
+            this.errorProvider.SetError(this.folderPathTextBox, errorMessage);
             // Focus moves to the path box so the user lands on the field the error points at.
-            this.pathTextBoxPath.Focus();
+            this.folderPathTextBox.Focus();
         }
 
         public void ClearErrorProvider() => this.errorProvider.Clear();
@@ -102,7 +102,7 @@ namespace LocalFolderSettingsViews
 
         public void FocusFolderPath()
         {
-            this.pathTextBoxPath.Focus();
+            this.folderPathTextBox.Focus();
         }
 
         private void OnButtonBrowseClicked(object sender, EventArgs e)
@@ -206,7 +206,7 @@ namespace LocalFolderSettingsViews
                 new ComponentResourceManager(typeof(LocalFolderSettingsView));
             this.panel = new Panel();
             this.labelFolder = new Label();
-            this.pathTextBoxPath = new PathTextBox();
+            this.folderPathTextBox = new PathTextBox();
             this.buttonBrowse = new Button();
             this.errorProvider = new ErrorProvider(this.components);
             this.panel.SuspendLayout();
@@ -214,7 +214,7 @@ namespace LocalFolderSettingsViews
             this.SuspendLayout();
 
             this.panel.Controls.Add(this.labelFolder);
-            this.panel.Controls.Add(this.pathTextBoxPath);
+            this.panel.Controls.Add(this.folderPathTextBox);
             this.panel.Controls.Add(this.buttonBrowse);
             resources.ApplyResources(this.panel, StringPool.ReadString(4430));
             this.panel.Name = StringPool.ReadString(4430);
@@ -222,15 +222,15 @@ namespace LocalFolderSettingsViews
             resources.ApplyResources(this.labelFolder, StringPool.ReadString(16570));
             this.labelFolder.Name = StringPool.ReadString(16570);
 
-            this.pathTextBoxPath.AutoCompleteMode = AutoCompleteMode.Suggest;
-            this.pathTextBoxPath.AutoCompleteSource = AutoCompleteSource.FileSystemDirectories;
-            resources.ApplyResources(this.pathTextBoxPath, StringPool.ReadString(16589));
-            this.pathTextBoxPath.Name = StringPool.ReadString(16589);
-            this.pathTextBoxPath.ValidationType = ValidationType.Folder;
-            this.pathTextBoxPath.TextChanged += this.OnFolderPathTextChanged;
-            this.pathTextBoxPath.Enter += this.OnFolderPathEnter;
-            this.pathTextBoxPath.KeyDown += this.OnFolderPathKeyDown;
-            this.pathTextBoxPath.Leave += this.OnFolderPathLeave;
+            this.folderPathTextBox.AutoCompleteMode = AutoCompleteMode.Suggest;
+            this.folderPathTextBox.AutoCompleteSource = AutoCompleteSource.FileSystemDirectories;
+            resources.ApplyResources(this.folderPathTextBox, StringPool.ReadString(16589));
+            this.folderPathTextBox.Name = StringPool.ReadString(16589);
+            this.folderPathTextBox.ValidationType = ValidationType.Folder;
+            this.folderPathTextBox.TextChanged += this.OnFolderPathTextChanged;
+            this.folderPathTextBox.Enter += this.OnFolderPathEnter;
+            this.folderPathTextBox.KeyDown += this.OnFolderPathKeyDown;
+            this.folderPathTextBox.Leave += this.OnFolderPathLeave;
 
             resources.ApplyResources(this.buttonBrowse, StringPool.ReadString(15193));
             this.buttonBrowse.Name = StringPool.ReadString(15193);
@@ -248,9 +248,9 @@ namespace LocalFolderSettingsViews
             this.panel.SetBounds(0, 0, 400, 46);
             this.panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.labelFolder.SetBounds(0, 0, 400, 18);
-            this.pathTextBoxPath.SetBounds(0, 21, 310, 22);
+            this.folderPathTextBox.SetBounds(0, 21, 310, 22);
             this.buttonBrowse.SetBounds(315, 20, 85, 24);
-            this.labelFolder.Anchor = this.pathTextBoxPath.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.labelFolder.Anchor = this.folderPathTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.buttonBrowse.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.Controls.Add(this.panel);
             this.Name = StringPool.ReadString(16608);

@@ -217,7 +217,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // 
             m_destination_local_folder_settings_control.BackColor = System.Drawing.Color.Transparent;
             m_destination_local_folder_settings_control.BrowseButtonText = "&Browse for a folder to upload from";
-            m_destination_local_folder_settings_control.FolderLableText = "Destination &Folder Path";
+            m_destination_local_folder_settings_control.FolderLabelText = "Destination &Folder Path";
             m_destination_local_folder_settings_control.FolderPath = "";
             m_destination_local_folder_settings_control.IsSource = false;
             m_destination_local_folder_settings_control.Location = new System.Drawing.Point(373, 154);
@@ -230,7 +230,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // 
             m_source_local_folder_settings_control.BackColor = System.Drawing.Color.Transparent;
             m_source_local_folder_settings_control.BrowseButtonText = "&Browse for a folder to download to";
-            m_source_local_folder_settings_control.FolderLableText = "Source &Folder Path";
+            m_source_local_folder_settings_control.FolderLabelText = "Source &Folder Path";
             m_source_local_folder_settings_control.FolderPath = "";
             m_source_local_folder_settings_control.IsSource = true;
             m_source_local_folder_settings_control.Location = new System.Drawing.Point(30, 154);

@@ -163,7 +163,7 @@ namespace ConnectionProfileManager.FtpConnection
             // Despite its name this returns true when the port still equals the old protocol's
             // default; only then is it replaced, so a port the user typed survives a protocol
             // switch. E.g. FTP on 21 switched to SFTP becomes 22, but FTP on 2121 stays 2121.
-            if (DidUserChangePortValue())
+            if (IsPortAtPreviousProtocolDefault())
             {
                 UpdatePortToProtocolDefaultValue();
             }
@@ -184,7 +184,7 @@ namespace ConnectionProfileManager.FtpConnection
         /// Reads the previously selected protocol, not the current one. For TLS the default depends
         /// on the explicit/implicit option as it is at the moment of the call.
         /// </summary>
-        private bool DidUserChangePortValue()
+        private bool IsPortAtPreviousProtocolDefault()
         {
             switch (_protocolSelectedIndex)
             {
@@ -233,7 +233,7 @@ namespace ConnectionProfileManager.FtpConnection
                 ProxySetting = GetProxySettings(),
                 ServerResponseTimeout = GetServerResponseTimeout(),
                 Protocol = _ui.TransferProtocol,
-                SslMode = GetTransferProtocol(),
+                SslMode = GetSslMode(),
                 Mode = GetMode()
             };
             return ftpConnectionSettings;
@@ -265,7 +265,7 @@ namespace ConnectionProfileManager.FtpConnection
         /// Despite the name this yields the SSL mode: explicit when that option is checked,
         /// implicit otherwise, even for protocols that ignore it.
         /// </summary>
-        private SslMode GetTransferProtocol()
+        private SslMode GetSslMode()
         {
             if (_ui.IsExplicitOptionChecked)
             {
@@ -292,7 +292,7 @@ namespace ConnectionProfileManager.FtpConnection
 
             using (var browser = GetFtpFolderBrowser())
             {
-                DialogResult result = browser.ShowDialog();
+                browser.ShowDialog();
                 // The form's DialogResult property is checked; the returned value is not used.
                 if (browser.DialogResult == DialogResult.OK)
                 {
@@ -417,12 +417,12 @@ namespace ConnectionProfileManager.FtpConnection
 
             // A parsed URL always raises a change, because host, protocol, port and credentials
             // may all have been rewritten.
-            FillIpAddress(ftp);
+            FillFromFtpUrl(ftp);
             _ui.RaiseSettingsChangedEvent();
             _ui.StoreFtpAddress();
         }
 
-        private void FillIpAddress(FtpUrlSplitResult ftp)
+        private void FillFromFtpUrl(FtpUrlSplitResult ftp)
         {
             _ui.FtpAddress = ftp.Host;
 
@@ -438,7 +438,7 @@ namespace ConnectionProfileManager.FtpConnection
                 _ui.Port = ftp.Port;
             }
 
-            GetUserNameAndPassword(ftp);
+            SetUserNameAndPassword(ftp);
 
             // With no port in the URL but a protocol given, the port follows that protocol's
             // default. This uses the selected index, which the TransferProtocol assignment above
@@ -453,7 +453,7 @@ namespace ConnectionProfileManager.FtpConnection
 
             // A ftps URL with port 990 is taken as implicit TLS, since the scheme alone cannot
             // tell explicit from implicit.
-            if (IsEnteredProtocolFtpsIMP())
+            if (IsEnteredProtocolImplicitFtps())
             {
                 _ui.IsImplicitOptionChecked = true;
             }
@@ -488,7 +488,7 @@ namespace ConnectionProfileManager.FtpConnection
             }
         }
 
-        private void GetUserNameAndPassword(FtpUrlSplitResult ftp)
+        private void SetUserNameAndPassword(FtpUrlSplitResult ftp)
         {
             if (HasString(ftp.Username))
             {
@@ -513,7 +513,7 @@ namespace ConnectionProfileManager.FtpConnection
             return false;
         }
 
-        private bool IsEnteredProtocolFtpsIMP()
+        private bool IsEnteredProtocolImplicitFtps()
         {
             if (_ui.TransferProtocol == TransferProtocol.FtpWithTls)
             {
@@ -555,12 +555,12 @@ namespace ConnectionProfileManager.FtpConnection
             TestFtpConnectionResult testResult = TestFtpConnectionSettings(BuildConnectionSettings());
             // Done before applying new settings: a failed test clears anonymous unless the user
             // had chosen it, and the remembered choice is reset for the next test.
-            SetIsAnonymousOnTestResult(testResult.IsConnectionSucessful);
+            SetIsAnonymousOnTestResult(testResult.IsConnectionSuccessful);
 
             IFtpConnectionSettings newFtpConnectionSettings = testResult.NewFtpConnectionSettings;
             // The dialog may propose adjusted settings; they are applied only after a successful
             // connection.
-            if (testResult.IsConnectionSucessful && newFtpConnectionSettings != null)
+            if (testResult.IsConnectionSuccessful && newFtpConnectionSettings != null)
             {
                 UpdateUiFromNewConnectionSettings(newFtpConnectionSettings);
             }
@@ -582,7 +582,7 @@ namespace ConnectionProfileManager.FtpConnection
             using (var testFtpConnection = new TestFtpConnectionForm(connection, ComponentFactory.Instance))
             {
                 testFtpConnection.ShowDialog();
-                result.IsConnectionSucessful = testFtpConnection.IsConnectionSuccessful;
+                result.IsConnectionSuccessful = testFtpConnection.IsConnectionSuccessful;
                 result.NewFtpConnectionSettings = testFtpConnection.NewConnectionSettings;
             }
 
@@ -593,10 +593,10 @@ namespace ConnectionProfileManager.FtpConnection
         {
             _ui.IsPassiveMode = newFtpConnectionSettings.Mode == FtpMode.Passive;
 
-            ConnectionSettingShouldUpdateProtocols(newFtpConnectionSettings);
+            UpdateProtocolsFromConnectionSettings(newFtpConnectionSettings);
         }
 
-        private void ConnectionSettingShouldUpdateProtocols(IFtpConnectionSettings newFtpConnectionSettings)
+        private void UpdateProtocolsFromConnectionSettings(IFtpConnectionSettings newFtpConnectionSettings)
         {
             _ui.TransferProtocol = newFtpConnectionSettings.Protocol;
 

@@ -8,7 +8,7 @@ namespace ConnectionProfileManager.FtpConnection
     /// </summary>
     public sealed class TestFtpConnectionResult
     {
-        public bool IsConnectionSucessful
+        public bool IsConnectionSuccessful
         {
             get { return isConnectionSuccessful; }
 

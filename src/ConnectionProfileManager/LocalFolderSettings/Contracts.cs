@@ -45,7 +45,7 @@ namespace ConnectionProfileManager.LocalFolderSettings
         /// <summary>
         /// The property name is used as it stands.
         /// </summary>
-        string FolderLableText { get; set; }
+        string FolderLabelText { get; set; }
 
         string BrowseButtonText { get; set; }
 

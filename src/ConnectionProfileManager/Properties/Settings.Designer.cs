@@ -11,12 +11,10 @@ namespace ConnectionProfileManager.Properties {
         /// </summary>
         private static Settings defaultInstance;
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Settings() {
         }
         
 
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static Settings() {
             // SettingsBase.Synchronized wraps the instance so property reads and writes are
             // locked; the cast back to Settings is needed because Synchronized returns
@@ -28,7 +26,6 @@ namespace ConnectionProfileManager.Properties {
         /// Always returns the same synchronized instance.
         /// </summary>
         public static Settings Default {
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return defaultInstance;
             }
