@@ -142,7 +142,7 @@ namespace BackupProgress
             // at its maximum.
             backupProgressBar.Increment(90);
             labelPleaseWait.Visible = true;
-            labelPleaseWait.Text = string.Format(CultureInfo.InvariantCulture, LocalizedStrings.LocalizedText108(), 1, numberOfSelectedProfiles);
+            labelPleaseWait.Text = string.Format(CultureInfo.InvariantCulture, LocalizedStrings.BackupProgressFormat(), 1, numberOfSelectedProfiles);
             // Throws if the worker is already busy, so this must not be reached again while a
             // backup is running.
             backgroundWorker.RunWorkerAsync();
@@ -272,7 +272,7 @@ namespace BackupProgress
         {
             var networkNotAvailableDialog = new CustomMessageBox
                                                 {
-                                                    Title = LocalizedStrings.LocalizedText081(),
+                                                    Title = LocalizedStrings.NetworkNotAvailableTitle(),
                                                     Message =
                                                         string.Format(StringPool.ReadString(14213),
                                                                       LocalizedStrings.LocalizedText132(),
@@ -305,7 +305,7 @@ namespace BackupProgress
             {
                 return true;
             }
-            MessageBox.Show(this, LocalizedStrings.LocalizedText131(), LocalizedStrings.LocalizedText035(),
+            MessageBox.Show(this, LocalizedStrings.BackupFileNotFoundMessage(), LocalizedStrings.BackupFileNotFoundTitle(),
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
             // A missing archive also asks the host to go back, the same as cancelling the network
             // prompt.
@@ -343,9 +343,9 @@ namespace BackupProgress
 
         private void HandleBackupSuccess()
         {
-            labelBackupSummary.Text = LocalizedStrings.LocalizedText107();
+            labelBackupSummary.Text = LocalizedStrings.BackupSucceededSummary();
             labelPleaseWait.Text =
-                string.Format(CultureInfo.InvariantCulture, LocalizedStrings.LocalizedText108(), numberOfSelectedProfiles, numberOfSelectedProfiles);
+                string.Format(CultureInfo.InvariantCulture, LocalizedStrings.BackupProgressFormat(), numberOfSelectedProfiles, numberOfSelectedProfiles);
             labelArchiveLocation.Visible = linkLabelArchiveLocation.Visible = true;
             SetLinkLabelArchiveLocation();
         }
@@ -414,7 +414,7 @@ namespace BackupProgress
             // Shows a halfway count, for example 5 of 10, or 1 of 1 when fewer than two profiles
             // make the halve zero.
             var itemsLeft = numberOfSelectedProfiles / 2;
-            labelPleaseWait.Text = string.Format(CultureInfo.InvariantCulture, LocalizedStrings.LocalizedText108(), itemsLeft == 0 ? 1 : itemsLeft, numberOfSelectedProfiles);
+            labelPleaseWait.Text = string.Format(CultureInfo.InvariantCulture, LocalizedStrings.BackupProgressFormat(), itemsLeft == 0 ? 1 : itemsLeft, numberOfSelectedProfiles);
         }
 
         private void IncrementProgressBar(int valueToBeIncrementBy)

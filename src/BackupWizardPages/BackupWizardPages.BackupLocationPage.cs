@@ -189,7 +189,7 @@ namespace BackupWizardPages
             // path for taking the drive root.
             if (IsLowDiskSpace(txtBackupLocation.Text))
             {
-                errorProvider.SetError(txtBackupLocation, Localization.LocalizedStrings.LocalizedText046());
+                errorProvider.SetError(txtBackupLocation, Localization.LocalizedStrings.LowDiskSpaceError());
                 txtBackupLocation.Select();
                 txtBackupLocation.Focus();
                 return false;
@@ -198,7 +198,7 @@ namespace BackupWizardPages
             //Check the atleast one checkbox is checked
             if (chkLstProfiles.CheckedItems.Count == 0)
             {
-                errorProvider.SetError(lblProfiles, Localization.LocalizedStrings.LocalizedText098());
+                errorProvider.SetError(lblProfiles, Localization.LocalizedStrings.NoProfileCheckedError());
                 return false;
             }
 
@@ -207,12 +207,12 @@ namespace BackupWizardPages
             if (File.Exists(Path.Combine(txtBackupLocation.Text, txtBackupFile.Text + Resources.StringPool.ReadString(13692))))
             {
                 string messageText = string.Format(CultureInfo.InvariantCulture,
-                    Localization.LocalizedStrings.LocalizedText032(),
+                    Localization.LocalizedStrings.BackupFileExistsMessage(),
                     txtBackupFile.Text, Resources.StringPool.ReadString(13692));
 
                 var customMessageBox = new CustomMessageBox()
                 {
-                    Title = Localization.LocalizedStrings.LocalizedText033(),
+                    Title = Localization.LocalizedStrings.BackupFileExistsTitle(),
                     Message = messageText,
                     MessageBoxIcon = MessageBoxIcon.Information,
                     DialogButtons = CustomMessageBoxButtons.OK | CustomMessageBoxButtons.Cancel
@@ -260,7 +260,7 @@ namespace BackupWizardPages
                 return true;
             }
 
-            errorProvider.SetError(txtBackupFile, Localization.LocalizedStrings.LocalizedText031());
+            errorProvider.SetError(txtBackupFile, Localization.LocalizedStrings.ReservedBackupFileNameError());
             txtBackupFile.Focus();
             return false;
         }
@@ -356,7 +356,7 @@ namespace BackupWizardPages
         {
             return new SelectFolderDialogParams
             {
-                Description = Localization.LocalizedStrings.LocalizedText120(),
+                Description = Localization.LocalizedStrings.BackupLocationBrowserDescription(),
                 PathToSelect = txtBackupLocation.Text,
                 ShowNewFolderBtn = true,
             };
@@ -383,8 +383,8 @@ namespace BackupWizardPages
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void ShowPathTooLongMessage()
         {
-            string messageText = string.Format(Localization.LocalizedStrings.LocalizedText044(), 180, Environment.NewLine);
-            global::System.Windows.Forms.MessageBox.Show(messageText, Localization.LocalizedStrings.LocalizedText079(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            string messageText = string.Format(Localization.LocalizedStrings.BackupPathTooLongMessage(), 180, Environment.NewLine);
+            global::System.Windows.Forms.MessageBox.Show(messageText, Localization.LocalizedStrings.PathTooLongTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

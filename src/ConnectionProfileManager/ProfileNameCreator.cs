@@ -36,7 +36,7 @@ namespace ConnectionProfileManager
         {
             // Local folders use a localized label and carry no host or protocol.
             if(folderSettings is LocalClientSettings)
-                return LocalizedStrings.LocalizedText085();
+                return LocalizedStrings.LocalFolderName();
 
             // Settings that are not LocalClientSettings must be FtpClientSettings. Any other type
             // makes the cast yield null, and the next line throws.

@@ -59,7 +59,7 @@ namespace Localization {
         /// null rather than throwing, so callers that format or measure the result should allow for
         /// null.
         /// </summary>
-        internal static string LocalizedText001() {
+        internal static string NoPermissionsToBackupFileTitle() {
             // The key is the only link to the stored text. Renaming it here or in the resource
             // table without renaming the other silently makes this accessor return null.
             return ResourceManager.GetString("LNBBGMOMHNLBDNFBBOEIOBGEFNMBJGANHJAK", resourceCulture);
@@ -73,7 +73,7 @@ namespace Localization {
             return ResourceManager.GetString("OHJBJLCINNKAKCKHKAJPBDAFDEELJMGFBEHJ", resourceCulture);
         }
         
-        internal static string LocalizedText004() {
+        internal static string ReportEmailDefaultSubject() {
             return ResourceManager.GetString("BLNNJIAMAJNLJJGFECGNPLDLGLGELGHBALCO", resourceCulture);
         }
         
@@ -81,7 +81,7 @@ namespace Localization {
             return ResourceManager.GetString("CMFDKJBBBIEOLBEENLDBLKKFDBANDJAMACGG", resourceCulture);
         }
         
-        internal static string LocalizedText006() {
+        internal static string NoBackupInformationBanner() {
             return ResourceManager.GetString("PHBFPACCMEJECIIPMJOJEIFDLIKMHLMNOBAM", resourceCulture);
         }
         
@@ -97,11 +97,11 @@ namespace Localization {
             return ResourceManager.GetString("AJKANCMDNLNHHCDKLJPDFGEHHOPJAKBEBLDH", resourceCulture);
         }
         
-        internal static string LocalizedText010() {
+        internal static string ImportCloseButtonText() {
             return ResourceManager.GetString("BPGPNACGKPHHPANNPJGNJPMCMJCFMJJDJCMF", resourceCulture);
         }
         
-        internal static string LocalizedText011() {
+        internal static string BackupCloseButtonText() {
             return ResourceManager.GetString("DGLPBKCCOCFFMDGFFNCCIHEBAMKNMJMKNLKA", resourceCulture);
         }
         
@@ -157,7 +157,7 @@ namespace Localization {
             return ResourceManager.GetString("LGLILFPJKIPPPOGCNEBOMBMNJOIOPNPACJON", resourceCulture);
         }
         
-        internal static string LocalizedText025() {
+        internal static string EmailServerSaveLocation() {
             return ResourceManager.GetString("NHAIDIHLOICNCDPDIJHGIPJNBNJEMLPNMJLI", resourceCulture);
         }
         
@@ -165,31 +165,31 @@ namespace Localization {
             return ResourceManager.GetString("AHDIAPGNAGGBPGJJDEIFHDCICNKAKMMODEIO", resourceCulture);
         }
         
-        internal static string LocalizedText027() {
+        internal static string BackupWizardTitle() {
             return ResourceManager.GetString("LPCGDHJHKFNCBHENHKOOKOLMKGAFIOPCKGKM", resourceCulture);
         }
         
-        internal static string LocalizedText028() {
+        internal static string BackupFailedTitle() {
             return ResourceManager.GetString("OMGKGGCHOFELJDNGHBJDICMKBKJPIABNEMOG", resourceCulture);
         }
         
-        internal static string LocalizedText029() {
+        internal static string BackupCancelledTitle() {
             return ResourceManager.GetString("NKHLAIBECAKHLMMOKKPEFCHGMCHJKKLJEHCN", resourceCulture);
         }
         
-        internal static string LocalizedText030() {
+        internal static string BackupSucceededTitle() {
             return ResourceManager.GetString("LNBMDOJBOJGHPILOFBEAFDEBLDMDPICODIKM", resourceCulture);
         }
         
-        internal static string LocalizedText031() {
+        internal static string ReservedBackupFileNameError() {
             return ResourceManager.GetString("CEGLAMGDJFMGBEAPPDFMDKFNILJNIODPJFBL", resourceCulture);
         }
         
-        internal static string LocalizedText032() {
+        internal static string BackupFileExistsMessage() {
             return ResourceManager.GetString("BILJLEEABGEILHJMAHENACMHKCHLAMPBIOPB", resourceCulture);
         }
         
-        internal static string LocalizedText033() {
+        internal static string BackupFileExistsTitle() {
             return ResourceManager.GetString("OEPNJMLCCGLJCILHCDPPCPKMNPFFKGPHGMEH", resourceCulture);
         }
         
@@ -197,7 +197,7 @@ namespace Localization {
             return ResourceManager.GetString("BJGLJFGPEMDNHDCMKAKHCGEFOLIOGKHJJLAJ", resourceCulture);
         }
         
-        internal static string LocalizedText035() {
+        internal static string BackupFileNotFoundTitle() {
             return ResourceManager.GetString("AHOKOFBNJIBMAPCLFHGNBFOJLJOODACDAOCK", resourceCulture);
         }
         
@@ -205,7 +205,7 @@ namespace Localization {
             return ResourceManager.GetString("NIKDNIDPOBHEEFNBHDEPNOGLPNFAPNKJIHIJ", resourceCulture);
         }
         
-        internal static string LocalizedText037() {
+        internal static string NoSearchPathsBanner() {
             return ResourceManager.GetString("CAJAHMEPFOLJMOCPLDMPKNKIMMBEIAGCGKMM", resourceCulture);
         }
         
@@ -213,15 +213,15 @@ namespace Localization {
             return ResourceManager.GetString("FAAFEBIJIKMHAONMBHHAJCLICKDOONPJLBPM", resourceCulture);
         }
         
-        internal static string LocalizedText039() {
+        internal static string NoBackupFileLocatedBanner() {
             return ResourceManager.GetString("DHDEHLLKAELNGALNLJIJABIMLDJDJIDKCFHG", resourceCulture);
         }
         
-        internal static string LocalizedText040() {
+        internal static string InaccessibleBackupFolderBanner() {
             return ResourceManager.GetString("NMBBBBJHLJMEAJBJKBLCMNOHLOIAKEGKCPIG", resourceCulture);
         }
         
-        internal static string LocalizedText041() {
+        internal static string NoNetworkConnectionBanner() {
             return ResourceManager.GetString("GKABPDDPILCIAPFMCJEDLMEEDGIOJACHBOIM", resourceCulture);
         }
         
@@ -229,11 +229,11 @@ namespace Localization {
             return ResourceManager.GetString("PKPFLMONDIIEIPGNBPDBABLGJNPABEDBOJJB", resourceCulture);
         }
         
-        internal static string LocalizedText043() {
+        internal static string ImportPathTooLongMessage() {
             return ResourceManager.GetString("LNNAFLBFDHPCMEHKJKFGOAMCGAEOLJDBFIJB", resourceCulture);
         }
         
-        internal static string LocalizedText044() {
+        internal static string BackupPathTooLongMessage() {
             return ResourceManager.GetString("ENEMJGBBBIALLPHGCEIFMLLPHAOIBEPFMLFD", resourceCulture);
         }
         
@@ -241,7 +241,7 @@ namespace Localization {
             return ResourceManager.GetString("BFACGHAFDGNAGCOIMJKONLMLIDNPNFMGIEEP", resourceCulture);
         }
         
-        internal static string LocalizedText046() {
+        internal static string LowDiskSpaceError() {
             return ResourceManager.GetString("GCDBCEOFNKBECLMFMBGCDFNKPGKJDJAHOPCG", resourceCulture);
         }
         
@@ -261,47 +261,47 @@ namespace Localization {
             return ResourceManager.GetString("GCBNKBENPNJOLMBKAMOBFGEPGGPBGEJJMLOE", resourceCulture);
         }
         
-        internal static string LocalizedText051() {
+        internal static string SourceBrowseButtonText() {
             return ResourceManager.GetString("GNMGMANAEFHJFIAEFBHDDOHPJOMDOFOAMJNJ", resourceCulture);
         }
         
-        internal static string LocalizedText052() {
+        internal static string SourceFtpAddressLabelText() {
             return ResourceManager.GetString("BOCBFEKMHPAJBNIENBGLLGBPBHLBDIIFBMBJ", resourceCulture);
         }
         
-        internal static string LocalizedText053() {
+        internal static string DestinationBrowseButtonText() {
             return ResourceManager.GetString("MLLMJFMNDLFGMLGGLCLDEEDLKCKOKPCOKBLO", resourceCulture);
         }
         
-        internal static string LocalizedText054() {
+        internal static string DestinationFtpAddressLabelText() {
             return ResourceManager.GetString("GABGAFIOJNKNODMECLJMBDPBOHHIBMGLALHD", resourceCulture);
         }
         
-        internal static string LocalizedText055() {
+        internal static string DestinationPasswordLabelText() {
             return ResourceManager.GetString("GHMFODEAMDJPMINFJFMKDCFCFACDADNBJFJM", resourceCulture);
         }
         
-        internal static string LocalizedText056() {
+        internal static string DestinationPortLabelText() {
             return ResourceManager.GetString("PMNKBJCDGMFELBFFAKPAKOCIDANGOHOKIGIM", resourceCulture);
         }
         
-        internal static string LocalizedText057() {
+        internal static string DestinationTestFtpConnectionButtonText() {
             return ResourceManager.GetString("FJMCEDGDOBINLCENEPJHBHECPOMPMJNKDIEK", resourceCulture);
         }
         
-        internal static string LocalizedText058() {
+        internal static string DestinationUsePassiveModeCheckboxText() {
             return ResourceManager.GetString("OMPLFMIANHLLKMFAMLOHBJELAIPCPDDDAKNC", resourceCulture);
         }
         
-        internal static string LocalizedText059() {
+        internal static string DestinationUserNameLabelText() {
             return ResourceManager.GetString("ICNHAAPIEBPLJDHCCHMKGCEIKMEDOFELHDLE", resourceCulture);
         }
         
-        internal static string LocalizedText060() {
+        internal static string SourcePasswordLabelText() {
             return ResourceManager.GetString("NKEMKIDPOFLBBGAFOFEKDEIHKFCMFEDOKAKG", resourceCulture);
         }
         
-        internal static string LocalizedText061() {
+        internal static string InvalidFtpAddressError() {
             return ResourceManager.GetString("DLCDKEGMHHIJFDOHMKFMFFEIFCMIADBNHDKH", resourceCulture);
         }
         
@@ -309,19 +309,19 @@ namespace Localization {
             return ResourceManager.GetString("KFELBIHBAEDCNEIHCDDFPPOJJDFGGGKIFBBF", resourceCulture);
         }
         
-        internal static string LocalizedText063() {
+        internal static string SourcePortLabelText() {
             return ResourceManager.GetString("ELBMCPDBGAPKNLMJCBKJKEPICHKDJLOHFKGF", resourceCulture);
         }
         
-        internal static string LocalizedText064() {
+        internal static string SourceTestFtpConnectionButtonText() {
             return ResourceManager.GetString("DONNJOFBAFINDBALKCKPDKBMGONBBEIEFNDN", resourceCulture);
         }
         
-        internal static string LocalizedText065() {
+        internal static string SourceUsePassiveModeCheckboxText() {
             return ResourceManager.GetString("NIPFLEJFCCFNLJEHLGMIDBPLNNBANPEPPBOA", resourceCulture);
         }
         
-        internal static string LocalizedText066() {
+        internal static string SourceUserNameLabelText() {
             return ResourceManager.GetString("JEANJPKJAPJPMPJMLDBBKCKHJMOGKBCMEGIO", resourceCulture);
         }
         
@@ -329,11 +329,11 @@ namespace Localization {
             return ResourceManager.GetString("LGBGINPKPJLKPEPJEDCHPIMHJIOKPNHBNLAL", resourceCulture);
         }
         
-        internal static string LocalizedText068() {
+        internal static string EmptyUserNameError() {
             return ResourceManager.GetString("KFJIENPNCFKILEMJPOLBJOJLNGODCMLBNLAE", resourceCulture);
         }
         
-        internal static string LocalizedText069() {
+        internal static string FtpServerSaveLocation() {
             return ResourceManager.GetString("JLCNLOBABAHJKLCAJGPMEJAODEBPGAICNGMC", resourceCulture);
         }
         
@@ -353,15 +353,15 @@ namespace Localization {
             return ResourceManager.GetString("DNGJMHBFJLFDGLAJDOJOLFEPGOHJKFHPEEAF", resourceCulture);
         }
         
-        internal static string LocalizedText074() {
+        internal static string SelectBackupFileInstruction() {
             return ResourceManager.GetString("PGFGCJKDPJGGMJNOLHFIADJLDEJNFMIDKCGK", resourceCulture);
         }
         
-        internal static string LocalizedText075() {
+        internal static string ImportingProfileStatus() {
             return ResourceManager.GetString("CKOLKLHGPEJAKFJNJFAGCJNMFCOBGGHNNKLD", resourceCulture);
         }
         
-        internal static string LocalizedText076() {
+        internal static string ImportProfilesInstruction() {
             return ResourceManager.GetString("CLBHABGMEHDAJIMKDBKEDNPDDJJOMLEPCNIL", resourceCulture);
         }
         
@@ -382,15 +382,15 @@ namespace Localization {
         /// Numbering continues from the method before Location. The position of an accessor in this
         /// class has no effect on which text it returns; only the key string decides that.
         /// </summary>
-        internal static string LocalizedText077() {
+        internal static string NoDiskSpaceMessage() {
             return ResourceManager.GetString("GMAEEOINOGHHOLCMFBPKGBJJKMMAAGKKIFFI", resourceCulture);
         }
         
-        internal static string LocalizedText078() {
+        internal static string NoDiskSpaceTitle() {
             return ResourceManager.GetString("LDJCMINIILHHEKOEBPNJNECEAPOIMOAHDOJA", resourceCulture);
         }
         
-        internal static string LocalizedText079() {
+        internal static string PathTooLongTitle() {
             return ResourceManager.GetString("JCHBEPALFJKDPIPCHOPCNNKOHEEMNMHKCEFK", resourceCulture);
         }
         
@@ -398,11 +398,11 @@ namespace Localization {
             return ResourceManager.GetString("ONIEIGOPCIGMFGCIJILNLODEIOJLENGLMIAN", resourceCulture);
         }
         
-        internal static string LocalizedText081() {
+        internal static string NetworkNotAvailableTitle() {
             return ResourceManager.GetString("IKLHBAKMGOADIIMDPACGNIAEJECFPAJLDGOH", resourceCulture);
         }
         
-        internal static string LocalizedText082() {
+        internal static string BackupDirectoryCreatedBanner() {
             return ResourceManager.GetString("HDLFILHBBBFIPFGHHKCNBMJLDPEEDJCBBBFG", resourceCulture);
         }
         
@@ -410,15 +410,15 @@ namespace Localization {
             return ResourceManager.GetString("OLEIPEMPAKKKIOLOLOOEFPPGFFJMBJFMFKAA", resourceCulture);
         }
         
-        internal static string LocalizedText084() {
+        internal static string ImportedProfilesCount() {
             return ResourceManager.GetString("GIIPEJIKPEDHJCPDDJEIAALLGMAJENPKJLIM", resourceCulture);
         }
         
-        internal static string LocalizedText085() {
+        internal static string LocalFolderName() {
             return ResourceManager.GetString("JDNFFPMNLNANIGIHENOBAOMLLADNJLJPGHJB", resourceCulture);
         }
         
-        internal static string LocalizedText086() {
+        internal static string LocalMachineSaveLocation() {
             return ResourceManager.GetString("GCCAJDMJBOMLHAMCAGFGCAGDEBJGACIDEHKA", resourceCulture);
         }
         
@@ -442,15 +442,15 @@ namespace Localization {
             return ResourceManager.GetString("MMHKMMNCBGPNDJGHBMAIOHPPIDIOFLGFCHLK", resourceCulture);
         }
         
-        internal static string LocalizedText092() {
+        internal static string InvalidAuthenticationEncryptionLevelError() {
             return ResourceManager.GetString("IEBKNAGFHOKJBBCLCABPIJKDGCPHDJFJJFLL", resourceCulture);
         }
         
-        internal static string LocalizedText093() {
+        internal static string CheckPermissionsLink() {
             return ResourceManager.GetString("IAFPHDPMAKPKAHJCDMDOCHAHNPHAHCDEOFCB", resourceCulture);
         }
         
-        internal static string LocalizedText094() {
+        internal static string OpenNetworkConnectionsLink() {
             return ResourceManager.GetString("GADPALFLHDELPOMFMGLACODPBLGHDHLFLBEE", resourceCulture);
         }
         
@@ -466,11 +466,11 @@ namespace Localization {
             return ResourceManager.GetString("BOOPHLKCMOJNCAFENBHFGMGEJDBOFLDEHHEM", resourceCulture);
         }
         
-        internal static string LocalizedText098() {
+        internal static string NoProfileCheckedError() {
             return ResourceManager.GetString("BPLACLEHJGMEOGHEFIGGCCONOPNPHEEFBGDP", resourceCulture);
         }
         
-        internal static string LocalizedText099() {
+        internal static string NoBackupFileSelectedError() {
             return ResourceManager.GetString("DJGIFDAHJCJAEKIBPLLHGKDMLHMPLDMGMBON", resourceCulture);
         }
         
@@ -478,15 +478,15 @@ namespace Localization {
             return ResourceManager.GetString("EDFPOPPCMAMFMMEIOJKMFDIPIDBHPKDGKGOO", resourceCulture);
         }
         
-        internal static string LocalizedText101() {
+        internal static string InvalidEmailAddressError() {
             return ResourceManager.GetString("MFHOPKHHEJHKELICAEJKLEMBDHOLPJAMMLPC", resourceCulture);
         }
         
-        internal static string LocalizedText102() {
+        internal static string InvalidDataFilesEncryptionError() {
             return ResourceManager.GetString("GEKNFPKIIMJJAFKANONNMONLJCFCOIKGMAKP", resourceCulture);
         }
         
-        internal static string LocalizedText103() {
+        internal static string InvalidMailServerError() {
             return ResourceManager.GetString("BAADCNKCBHNMCAFLOOAIALNDOCFOMNEGPGFK", resourceCulture);
         }
         
@@ -502,11 +502,11 @@ namespace Localization {
             return ResourceManager.GetString("ELIKMBMEFJIBIODOGLGFAHDFNHOOHHANFJGK", resourceCulture);
         }
         
-        internal static string LocalizedText107() {
+        internal static string BackupSucceededSummary() {
             return ResourceManager.GetString("HNHEIHEKFABPLLNOMPKMEBPOAJHFJDBPDAJF", resourceCulture);
         }
         
-        internal static string LocalizedText108() {
+        internal static string BackupProgressFormat() {
             return ResourceManager.GetString("HPMBIBBGPOACBPDOFNKIFDEOHFNCBGBNDCHG", resourceCulture);
         }
         
@@ -514,11 +514,11 @@ namespace Localization {
             return ResourceManager.GetString("KNPHAKDCNKIMNAMOKKJNJPMPBAIMLDJEMNCN", resourceCulture);
         }
         
-        internal static string LocalizedText110() {
+        internal static string SourceFolderBrowserDescription() {
             return ResourceManager.GetString("LDNGCJKIINLFGBAENMKJODANKKIGNHHPHHPP", resourceCulture);
         }
         
-        internal static string LocalizedText111() {
+        internal static string DestinationFolderBrowserDescription() {
             return ResourceManager.GetString("FIEBKFAPLJPLCAANBFHLMKNFHBIPKMHJEDGI", resourceCulture);
         }
         
@@ -526,15 +526,15 @@ namespace Localization {
             return ResourceManager.GetString("FPCPHENMBCICKKLJHNBMLKPJEIOLKHFDGNBK", resourceCulture);
         }
         
-        internal static string LocalizedText113() {
+        internal static string RemovingProfileStatus() {
             return ResourceManager.GetString("DMNLPCEPPEGMEKAPFBPCIJEJIMFNBDBLOFJH", resourceCulture);
         }
         
-        internal static string LocalizedText114() {
+        internal static string MoveFolderBrowserDescription() {
             return ResourceManager.GetString("BFANKOJAANBLGOGCHBNCHLKNCLBGMBLEEFAD", resourceCulture);
         }
         
-        internal static string LocalizedText115() {
+        internal static string SelectProfilesInstruction() {
             return ResourceManager.GetString("OCJIHHPCGEHIAFMEKHILGKKBFNLLJNPMOCHN", resourceCulture);
         }
         
@@ -550,11 +550,11 @@ namespace Localization {
             return ResourceManager.GetString("CPDMHDCEFMLGFCFJDJCIIPMEPGMADFKGHHJB", resourceCulture);
         }
         
-        internal static string LocalizedText119() {
+        internal static string BackupFolderBrowserDescription() {
             return ResourceManager.GetString("MPCLJOBJJNNEFMMKBOGILGFJKBJPMCFKGDCI", resourceCulture);
         }
         
-        internal static string LocalizedText120() {
+        internal static string BackupLocationBrowserDescription() {
             return ResourceManager.GetString("FBOKECJPGHEIGKACJLCIAGHJLOLIDBJCKIFO", resourceCulture);
         }
         
@@ -562,15 +562,15 @@ namespace Localization {
             return ResourceManager.GetString("HIAOJILLBKIDNGEALBCCKOPJJPHMJDGDELEJ", resourceCulture);
         }
         
-        internal static string LocalizedText122() {
+        internal static string AutomatedProfileSettingsInstruction() {
             return ResourceManager.GetString("BKMONEOINEJDMEELECIKNHPAKJLOAOLNKLDH", resourceCulture);
         }
         
-        internal static string LocalizedText123() {
+        internal static string CreateProfileInstruction() {
             return ResourceManager.GetString("JOOJONFABCLAOGHJHFPEGLPKIJMNBNMNOBIF", resourceCulture);
         }
         
-        internal static string LocalizedText124() {
+        internal static string ImportCompletedInstruction() {
             return ResourceManager.GetString("POANOFOEBJMMNKDGPJGCCEOIFHGFIMCNCMAK", resourceCulture);
         }
         
@@ -586,19 +586,19 @@ namespace Localization {
             return ResourceManager.GetString("HOAMMMKJJOJFMMEDFNCLDMHEGBOEEKFIINBF", resourceCulture);
         }
         
-        internal static string LocalizedText128() {
+        internal static string PcToFtpInstruction() {
             return ResourceManager.GetString("CIGFMLGKJCCEEBHOFLGGONLBHAAIOLMGJJMB", resourceCulture);
         }
         
-        internal static string LocalizedText129() {
+        internal static string FtpToFtpInstruction() {
             return ResourceManager.GetString("PEHPOPJDKOGHAEOOAEDBJBBBJCMNPKBJDLBG", resourceCulture);
         }
         
-        internal static string LocalizedText130() {
+        internal static string PcToPcInstruction() {
             return ResourceManager.GetString("ICBBPANFLOEGOJKDBDHKAFOPBHHALBBDMEKA", resourceCulture);
         }
         
-        internal static string LocalizedText131() {
+        internal static string BackupFileNotFoundMessage() {
             return ResourceManager.GetString("AHPKMNDKMMDMIAJILJBMCNPEGCKHJAPJKICM", resourceCulture);
         }
         
@@ -610,11 +610,11 @@ namespace Localization {
             return ResourceManager.GetString("KFNDIGFAFPNKAHEBIGFJLFPJLNFGHHJOHLNL", resourceCulture);
         }
         
-        internal static string LocalizedText134() {
+        internal static string SearchForBackupFilesLink() {
             return ResourceManager.GetString("OILHEFDICHEJCMFJEDEBCIJGFDONKIAILGCA", resourceCulture);
         }
         
-        internal static string LocalizedText135() {
+        internal static string SelectConnectionTypeInstruction() {
             return ResourceManager.GetString("DCIKFNHOPPFFAONOIIPHOGEGELIFFFCFLPDI", resourceCulture);
         }
         
@@ -623,7 +623,7 @@ namespace Localization {
         /// matching accessor with the same key. The resources alone are not reachable through this
         /// class.
         /// </summary>
-        internal static string LocalizedText136() {
+        internal static string NoPermissionsToBackupFileMessage() {
             return ResourceManager.GetString("PIHOKHNDLCBHBNHHJIPHCDLGKBFFJBPDDFMC", resourceCulture);
         }
     }

@@ -24,11 +24,11 @@ namespace ReportSaveLocations {
             // localized label.
             switch (GetSaveLocation()) {
             case ReportSaveLocation.LocalMachine:
-                return LocalizedStrings.LocalizedText086();
+                return LocalizedStrings.LocalMachineSaveLocation();
             case ReportSaveLocation.FtpServer:
-                return LocalizedStrings.LocalizedText069();
+                return LocalizedStrings.FtpServerSaveLocation();
             case ReportSaveLocation.EmailServer:
-                return LocalizedStrings.LocalizedText025();
+                return LocalizedStrings.EmailServerSaveLocation();
             // Any other enum value, such as an undefined cast integer, throws rather than showing
             // a blank entry.
             default:

@@ -315,7 +315,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         using FolderBrowserDialog browser = new()
         {
             SelectedPath = _moveLocationFromLeft,
-            Description = LocalizedStrings.LocalizedText114()
+            Description = LocalizedStrings.MoveFolderBrowserDescription()
         };
 
         if (browser.ShowDialog() is DialogResult.OK)
@@ -332,7 +332,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         using FolderBrowserDialog browser = new()
         {
             SelectedPath = _moveLocationFromRight,
-            Description = LocalizedStrings.LocalizedText114()
+            Description = LocalizedStrings.MoveFolderBrowserDescription()
         };
 
         if (browser.ShowDialog() is DialogResult.OK)

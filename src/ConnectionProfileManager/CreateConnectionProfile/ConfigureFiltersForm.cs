@@ -325,7 +325,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             if (chkDataTransferOptions.Checked && (string.IsNullOrEmpty(txtEncryptionDataFiles.Text) ||
                 RegularExpressionValidator.IsFileNameContainsSpecialCharacters(txtEncryptionDataFiles.Text)))
             {
-                this.errConnection.SetError(txtEncryptionDataFiles, LocalizedStrings.LocalizedText102());
+                this.errConnection.SetError(txtEncryptionDataFiles, LocalizedStrings.InvalidDataFilesEncryptionError());
                 return false;
             }
 
@@ -333,7 +333,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             if (chkAuthenticityCheck.Checked && (string.IsNullOrEmpty(cmbAuthenticationEncryptionLevel.Text) ||
                 RegularExpressionValidator.IsFileNameContainsSpecialCharacters(cmbAuthenticationEncryptionLevel.Text)))
             {
-                this.errConnection.SetError(cmbAuthenticationEncryptionLevel, LocalizedStrings.LocalizedText092());
+                this.errConnection.SetError(cmbAuthenticationEncryptionLevel, LocalizedStrings.InvalidAuthenticationEncryptionLevelError());
                 return false;
             }
 

@@ -45,7 +45,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             mWizard.IsBackButtonVisible = false;
             mWizard.IsButtonHelpVisible = true;
 
-            mWizard.MainInstruction = global::Localization.LocalizedStrings.LocalizedText135();
+            mWizard.MainInstruction = global::Localization.LocalizedStrings.SelectConnectionTypeInstruction();
 
             return mWizard.GetPage( typeof( SelectConnectionTypePage ) );
         }
@@ -67,7 +67,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
             if( selectedProfileType == ProfileType.QuickConnectProfile )
             {
-                mWizard.MainInstruction = global::Localization.LocalizedStrings.LocalizedText123();
+                mWizard.MainInstruction = global::Localization.LocalizedStrings.CreateProfileInstruction();
                 // Quick connect ends here, so the button becomes Create instead of Next.
                 mWizard.ActivateButton( CreateConnectionProfileWizardButton.Create );
 
@@ -76,7 +76,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             }
             else
             {
-                mWizard.MainInstruction = global::Localization.LocalizedStrings.LocalizedText122();
+                mWizard.MainInstruction = global::Localization.LocalizedStrings.AutomatedProfileSettingsInstruction();
                 mWizard.ActivateButton( CreateConnectionProfileWizardButton.Next );
 
                 var automatedProfileWizardPage = (AutomatedProfileSettingsPage)mWizard.GetPage( typeof( AutomatedProfileSettingsPage ) );

@@ -133,8 +133,8 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 			// Below the limit the page refuses to advance; the dialog result is not used.
 			if (freeSpace < HUNDRED_MEGABYTES)
 			{
-				m_MessageBox.Show(string.Format(LocalizedStrings.LocalizedText077(), Path.GetPathRoot(System.Environment.SystemDirectory + Path.DirectorySeparatorChar)),
-												LocalizedStrings.LocalizedText078(),
+				m_MessageBox.Show(string.Format(LocalizedStrings.NoDiskSpaceMessage(), Path.GetPathRoot(System.Environment.SystemDirectory + Path.DirectorySeparatorChar)),
+												LocalizedStrings.NoDiskSpaceTitle(),
 												MessageBoxButtons.OK,
 												MessageBoxIcon.Error);
 				return false;

@@ -36,21 +36,21 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 				switch (pageData.ConnectionType)
 				{
 					case ConnectionType.PcToPc:
-						m_Wizard.MainInstruction = LocalizedStrings.LocalizedText130();
+						m_Wizard.MainInstruction = LocalizedStrings.PcToPcInstruction();
 						return m_Wizard.GetPage(typeof(PcToPcConnectionPage));
 
 					case ConnectionType.PcToFtp:
-						m_Wizard.MainInstruction = LocalizedStrings.LocalizedText128();
+						m_Wizard.MainInstruction = LocalizedStrings.PcToFtpInstruction();
 						return m_Wizard.GetPage(typeof(PcToFtpConnectionPage));
 
 					case ConnectionType.FtpToFtp:
-						m_Wizard.MainInstruction = LocalizedStrings.LocalizedText129();
+						m_Wizard.MainInstruction = LocalizedStrings.FtpToFtpInstruction();
 						return m_Wizard.GetPage(typeof(FtpToFtpConnectionPage));
 				}
 			}
 			else
 			{
-				m_Wizard.MainInstruction = LocalizedStrings.LocalizedText122();
+				m_Wizard.MainInstruction = LocalizedStrings.AutomatedProfileSettingsInstruction();
 				return m_Wizard.GetPage(typeof(AutomatedProfileSettingsPage));
 			}
 

@@ -37,7 +37,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         {
             _createConnectionProfileWizard.IsButtonHelpVisible = true;
             _createConnectionProfileWizard.IsBackButtonVisible = false;
-            _createConnectionProfileWizard.MainInstruction = LocalizedStrings.LocalizedText135();
+            _createConnectionProfileWizard.MainInstruction = LocalizedStrings.SelectConnectionTypeInstruction();
             // Pages must be registered before ShowPage and before the page-data lookups in
             // CreateClick, which find pages by type.
             AddPagesToWizard();

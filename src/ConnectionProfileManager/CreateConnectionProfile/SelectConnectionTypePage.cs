@@ -89,15 +89,15 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             switch (pageData.ConnectionType)
             {
                 case ConnectionType.PcToFtp:
-                    _wizard.MainInstruction = LocalizedStrings.LocalizedText128();
+                    _wizard.MainInstruction = LocalizedStrings.PcToFtpInstruction();
                     return _wizard.GetPage(typeof(PcToFtpConnectionPage));
 
                 case ConnectionType.FtpToFtp:
-                    _wizard.MainInstruction = LocalizedStrings.LocalizedText129();
+                    _wizard.MainInstruction = LocalizedStrings.FtpToFtpInstruction();
                     return _wizard.GetPage(typeof(FtpToFtpConnectionPage));
 
                 default:
-                    _wizard.MainInstruction = LocalizedStrings.LocalizedText130();
+                    _wizard.MainInstruction = LocalizedStrings.PcToPcInstruction();
                     return _wizard.GetPage(typeof(PcToPcConnectionPage));
             }
         }
@@ -125,7 +125,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
         public IPage MoveNext()
         {
-            _wizard.MainInstruction = LocalizedStrings.LocalizedText123();
+            _wizard.MainInstruction = LocalizedStrings.CreateProfileInstruction();
             _wizard.ActivateButton(CreateConnectionProfileWizardButton.Create);
             return _wizard.GetPage(typeof(CreateConnectionProfilePage));
         }

@@ -81,7 +81,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         {
             // Clearing the text boxes fires TextChanged, which also clears their error icons.
             fromTextBox.Text = toTextBox.Text = mailUserNameTextBox.Text = mailPasswordTextBox.Text = mailServerTextBox.Text = string.Empty;
-            subjectTextBox.Text = LocalizedStrings.LocalizedText004();
+            subjectTextBox.Text = LocalizedStrings.ReportEmailDefaultSubject();
             mailServerPortTextBox.Text ="25";
             connectionSecurityComboBox.SelectedIndex = 0;
             // Unchecking disables the credential boxes through CheckedChanged, but only if the box
@@ -216,7 +216,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
             if (!isValidAddress)
             {
-                ShowErrorMessage(fromTextBox, LocalizedStrings.LocalizedText101());
+                ShowErrorMessage(fromTextBox, LocalizedStrings.InvalidEmailAddressError());
                 fromTextBox.Focus();
             }
 
@@ -233,7 +233,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
 
                 if (!isValidAddress)
                 {
-                    ShowErrorMessage(toTextBox, LocalizedStrings.LocalizedText101());
+                    ShowErrorMessage(toTextBox, LocalizedStrings.InvalidEmailAddressError());
                     toTextBox.Focus();
                     return false;
                 }
@@ -273,7 +273,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             // mailServerTextBox_TextChanged clears it on that same control.
             if (string.IsNullOrEmpty(serverAddress) || !RegularExpressionValidator.IsIPAddressOrDomainNameValid(serverAddress))
             {
-                ShowErrorMessage(mailServerInfoTip, LocalizedStrings.LocalizedText103());
+                ShowErrorMessage(mailServerInfoTip, LocalizedStrings.InvalidMailServerError());
                 mailServerTextBox.Focus();
                 return false;
             }

@@ -67,7 +67,7 @@ namespace ConnectionProfileManager.ExportProfiles
 
         private void PageStatusHandler(object sender, PageStatusChangedEventArgs pageStatusChangedEventArgs)
         {
-            pageTitle.Text = LocalizedStrings.LocalizedText027();
+            pageTitle.Text = LocalizedStrings.BackupWizardTitle();
             cancelButton.Enabled = true;
         }
 
@@ -90,7 +90,7 @@ namespace ConnectionProfileManager.ExportProfiles
             switch (pageStatusChangedEventArgs.NewStatus)
             {
                 case PageStatus.Success:
-                    pageTitle.Text = LocalizedStrings.LocalizedText030();
+                    pageTitle.Text = LocalizedStrings.BackupSucceededTitle();
                     // After success Enter activates cancelButton to close the wizard, and
                     // finishButton is hidden so the export cannot run a second time.
                     AcceptButton = cancelButton;
@@ -100,12 +100,12 @@ namespace ConnectionProfileManager.ExportProfiles
                 case PageStatus.Failed:
                     // On failure or cancellation the finish button stays and only the cancel label
                     // and title change.
-                    cancelButton.Text = LocalizedStrings.LocalizedText011();
-                    pageTitle.Text = LocalizedStrings.LocalizedText028();
+                    cancelButton.Text = LocalizedStrings.BackupCloseButtonText();
+                    pageTitle.Text = LocalizedStrings.BackupFailedTitle();
                     break;
                 case PageStatus.Cancelled:
-                    cancelButton.Text = LocalizedStrings.LocalizedText011();
-                    pageTitle.Text = LocalizedStrings.LocalizedText029();
+                    cancelButton.Text = LocalizedStrings.BackupCloseButtonText();
+                    pageTitle.Text = LocalizedStrings.BackupCancelledTitle();
                     break;
             }
         }

@@ -57,24 +57,24 @@ namespace ConnectionProfileManager.FtpConnection
 
         private void SetAccessKeysForSourceFtpSettings()
         {
-            _ui.FtpAddressLabelText = LocalizedStrings.LocalizedText052();
-            _ui.UserNameLabelText = LocalizedStrings.LocalizedText066();
-            _ui.PasswordLabelText = LocalizedStrings.LocalizedText060();
-            _ui.PortLabelText = LocalizedStrings.LocalizedText063();
-            _ui.TestFtpConnectionButtonText = LocalizedStrings.LocalizedText064();
-            _ui.UsePassiveModeCheckboxText = LocalizedStrings.LocalizedText065();
-            _ui.BrowseButtonText = LocalizedStrings.LocalizedText051();
+            _ui.FtpAddressLabelText = LocalizedStrings.SourceFtpAddressLabelText();
+            _ui.UserNameLabelText = LocalizedStrings.SourceUserNameLabelText();
+            _ui.PasswordLabelText = LocalizedStrings.SourcePasswordLabelText();
+            _ui.PortLabelText = LocalizedStrings.SourcePortLabelText();
+            _ui.TestFtpConnectionButtonText = LocalizedStrings.SourceTestFtpConnectionButtonText();
+            _ui.UsePassiveModeCheckboxText = LocalizedStrings.SourceUsePassiveModeCheckboxText();
+            _ui.BrowseButtonText = LocalizedStrings.SourceBrowseButtonText();
         }
 
         private void SetAccessKeysForDestinationFtpSettings()
         {
-            _ui.FtpAddressLabelText = LocalizedStrings.LocalizedText054();
-            _ui.UserNameLabelText = LocalizedStrings.LocalizedText059();
-            _ui.PasswordLabelText = LocalizedStrings.LocalizedText055();
-            _ui.PortLabelText = LocalizedStrings.LocalizedText056();
-            _ui.TestFtpConnectionButtonText = LocalizedStrings.LocalizedText057();
-            _ui.UsePassiveModeCheckboxText = LocalizedStrings.LocalizedText058();
-            _ui.BrowseButtonText = LocalizedStrings.LocalizedText053();
+            _ui.FtpAddressLabelText = LocalizedStrings.DestinationFtpAddressLabelText();
+            _ui.UserNameLabelText = LocalizedStrings.DestinationUserNameLabelText();
+            _ui.PasswordLabelText = LocalizedStrings.DestinationPasswordLabelText();
+            _ui.PortLabelText = LocalizedStrings.DestinationPortLabelText();
+            _ui.TestFtpConnectionButtonText = LocalizedStrings.DestinationTestFtpConnectionButtonText();
+            _ui.UsePassiveModeCheckboxText = LocalizedStrings.DestinationUsePassiveModeCheckboxText();
+            _ui.BrowseButtonText = LocalizedStrings.DestinationBrowseButtonText();
         }
 
         public void Initialize(IFtpClientSettings folderSettings, bool isShowPasswordChecked)
@@ -314,7 +314,7 @@ namespace ConnectionProfileManager.FtpConnection
         {
             if (IsEmpty(_ui.FtpAddress) || !_ui.IsValidIpAddressOrDomainName())
             {
-                _ui.SetErrorProviderToFtpAddress(LocalizedStrings.LocalizedText061());
+                _ui.SetErrorProviderToFtpAddress(LocalizedStrings.InvalidFtpAddressError());
                 return false;
             }
             return true;
@@ -350,7 +350,7 @@ namespace ConnectionProfileManager.FtpConnection
 
             if (IsFieldEmpty(_ui.UserName))
             {
-                _ui.SetErrorProviderToUserName(LocalizedStrings.LocalizedText068());
+                _ui.SetErrorProviderToUserName(LocalizedStrings.EmptyUserNameError());
                 return false;
             }
             return true;

@@ -31,7 +31,7 @@ namespace ConnectionProfileManager.LocalFolderSettings
         /// </summary>
         public void SetFormTitle(bool isSource)
         {
-            _folderBrowserDialog.Description = isSource ? LocalizedStrings.LocalizedText110() : LocalizedStrings.LocalizedText111();
+            _folderBrowserDialog.Description = isSource ? LocalizedStrings.SourceFolderBrowserDescription() : LocalizedStrings.DestinationFolderBrowserDescription();
         }
 
         public IClientSettings GetFolderSettings()

@@ -175,7 +175,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void InitializeFolderBrowserDialog()
 		{
-			mFolderBrowserDialog.Initialize(LocalizedStrings.LocalizedText119(), false);
+			mFolderBrowserDialog.Initialize(LocalizedStrings.BackupFolderBrowserDescription(), false);
 		}
 
 		private void AssignBackupDirectoryToPageProperty()
@@ -246,20 +246,20 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowBackupDirectoryCreatedBanner()
 		{
-			string bannerMessage = String.Format(LocalizedStrings.LocalizedText082(), Environment.NewLine);
-			string link = LocalizedStrings.LocalizedText134();
+			string bannerMessage = String.Format(LocalizedStrings.BackupDirectoryCreatedBanner(), Environment.NewLine);
+			string link = LocalizedStrings.SearchForBackupFilesLink();
 
 			mPage.ShowBannerMessage(bannerMessage, link, SystemColors.GrayText);
 		}
 
 		private void SetPageInaccessibleForImportExport()
 		{
-			string bannerMessage = String.Format(LocalizedStrings.LocalizedText040(), Environment.NewLine);
+			string bannerMessage = String.Format(LocalizedStrings.InaccessibleBackupFolderBanner(), Environment.NewLine);
 
 			// The link text must equal the same localized string that
 			// IsLinkCheckPermissionsAccessibility compares against. Otherwise, clicking the link
 			// does nothing.
-			mPage.ShowBannerMessage(bannerMessage, LocalizedStrings.LocalizedText093(), Color.Red);
+			mPage.ShowBannerMessage(bannerMessage, LocalizedStrings.CheckPermissionsLink(), Color.Red);
 		}
 
 		private void SearchBackupFiles()
@@ -353,7 +353,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private bool IsLinkCheckPermissionsAccessibility()
 		{
-			return (string.Compare(mPage.BannerMessageLink, LocalizedStrings.LocalizedText093(), StringComparison.Ordinal) == 0);
+			return (string.Compare(mPage.BannerMessageLink, LocalizedStrings.CheckPermissionsLink(), StringComparison.Ordinal) == 0);
 		}
 
 		private void OpenAccessDeniedFolderInWindowsExplorer()
@@ -370,7 +370,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private bool IsLinkSearchForBackupFiles()
 		{
-			return (string.Compare(mPage.BannerMessageLink, LocalizedStrings.LocalizedText134(), StringComparison.Ordinal) == 0);
+			return (string.Compare(mPage.BannerMessageLink, LocalizedStrings.SearchForBackupFilesLink(), StringComparison.Ordinal) == 0);
 		}
 
 		private void SearchBackupFilesOnSelectedNetwork()
@@ -380,7 +380,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private bool IsLinkOpenNetworkConnectionsWindow()
 		{
-			return (string.Compare(mPage.BannerMessageLink, LocalizedStrings.LocalizedText094(), StringComparison.Ordinal) == 0);
+			return (string.Compare(mPage.BannerMessageLink, LocalizedStrings.OpenNetworkConnectionsLink(), StringComparison.Ordinal) == 0);
 		}
 
 		private void OpenNetworkConnectionsWindow()
@@ -433,9 +433,9 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowTooLongPathMessage()
 		{
-			string message = String.Format(LocalizedStrings.LocalizedText043(), Environment.NewLine);
+			string message = String.Format(LocalizedStrings.ImportPathTooLongMessage(), Environment.NewLine);
 
-			mPage.ShowMessageBox(message, LocalizedStrings.LocalizedText079(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			mPage.ShowMessageBox(message, LocalizedStrings.PathTooLongTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		private string GetSelectedPath()
@@ -576,23 +576,23 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowNoNetworkConnectionError()
 		{
-			string bannerMessage = String.Format(LocalizedStrings.LocalizedText041(), Environment.NewLine);
+			string bannerMessage = String.Format(LocalizedStrings.NoNetworkConnectionBanner(), Environment.NewLine);
 
-			mPage.ShowBannerMessage(bannerMessage, LocalizedStrings.LocalizedText094(), Color.Red);
+			mPage.ShowBannerMessage(bannerMessage, LocalizedStrings.OpenNetworkConnectionsLink(), Color.Red);
 		}
 
 		private void ShowNoSearchPathsErrorBanner()
 		{
-			mPage.ShowBannerMessage(string.Format(LocalizedStrings.LocalizedText037(), Environment.NewLine), string.Empty, Color.Red);
+			mPage.ShowBannerMessage(string.Format(LocalizedStrings.NoSearchPathsBanner(), Environment.NewLine), string.Empty, Color.Red);
 		}
 
 		private void ShowInvalidDirectoryInformationBanner()
 		{
 			// The permissions link is left out for network paths, because
 			// OpenAccessDeniedFolderInWindowsExplorer opens only a local folder.
-			string link = IsNetworkPath() ? string.Empty : LocalizedStrings.LocalizedText093();
+			string link = IsNetworkPath() ? string.Empty : LocalizedStrings.CheckPermissionsLink();
 
-			string message = string.Format(LocalizedStrings.LocalizedText040(), Environment.NewLine);
+			string message = string.Format(LocalizedStrings.InaccessibleBackupFolderBanner(), Environment.NewLine);
 
 			mPage.ShowBannerMessage(message, link, Color.Red);
 		}
@@ -723,7 +723,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowBackupFileNotSelectedError()
 		{
-			mPage.ShowErrorProviderForBackupFilesListview(LocalizedStrings.LocalizedText099());
+			mPage.ShowErrorProviderForBackupFilesListview(LocalizedStrings.NoBackupFileSelectedError());
 		}
 
 		private bool IsBackupDirectoryValid()
@@ -739,7 +739,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 			mPage.RemoveAllBackupFiles();
 
-			mPage.ShowBannerMessage(string.Format(LocalizedStrings.LocalizedText039(), Environment.NewLine), LocalizedStrings.LocalizedText134(), SystemColors.GrayText);
+			mPage.ShowBannerMessage(string.Format(LocalizedStrings.NoBackupFileLocatedBanner(), Environment.NewLine), LocalizedStrings.SearchForBackupFilesLink(), SystemColors.GrayText);
 
 			mPage.FocusBackupFolderLocation();
 		}
@@ -756,9 +756,9 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowNoPermissionsToBackupFileMessage()
 		{
-			string message = String.Format(LocalizedStrings.LocalizedText136(), Environment.NewLine);
+			string message = String.Format(LocalizedStrings.NoPermissionsToBackupFileMessage(), Environment.NewLine);
 
-			mPage.ShowMessageBox(message, LocalizedStrings.LocalizedText001(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			mPage.ShowMessageBox(message, LocalizedStrings.NoPermissionsToBackupFileTitle(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		/// <summary>
@@ -899,7 +899,7 @@ namespace ConnectionProfileManager.ImportProfiles.BackupFileRetriever
 
 		private void ShowNoInformationBanner()
 		{
-			mPage.ShowBannerMessage(LocalizedStrings.LocalizedText006(), string.Empty, SystemColors.GrayText);
+			mPage.ShowBannerMessage(LocalizedStrings.NoBackupInformationBanner(), string.Empty, SystemColors.GrayText);
 		}
 
 		~BackupFilesRetrieverPageLogic()

@@ -82,12 +82,12 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
 
                 if (nextPage is IProfilesRetrieverPage)
                 {
-                    _importWizard.MainInstructionText = LocalizedStrings.LocalizedText115();
+                    _importWizard.MainInstructionText = LocalizedStrings.SelectProfilesInstruction();
                 }
 
                 if (nextPage is IProfilesImporterPage)
                 {
-                    _importWizard.MainInstructionText = LocalizedStrings.LocalizedText076();
+                    _importWizard.MainInstructionText = LocalizedStrings.ImportProfilesInstruction();
                     // On the import page Enter closes the wizard, since there is no further page.
                     _importWizard.SetAcceptButtonAsClose();
                 }
@@ -139,8 +139,8 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
         /// </summary>
         private void _importPage_ImportCompleted(object sender, EventArgs e)
         {
-            _importWizard.MainInstructionText = LocalizedStrings.LocalizedText124();
-            _importWizard.CancelButtonText = LocalizedStrings.LocalizedText010();
+            _importWizard.MainInstructionText = LocalizedStrings.ImportCompletedInstruction();
+            _importWizard.CancelButtonText = LocalizedStrings.ImportCloseButtonText();
         }
 
         private void SetWizardProfileSelectionPage(IProfilesRetrieverPage profilesRetrieverPage)
@@ -184,7 +184,7 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
         {
             ((IPageNavigator)_importWizard).MoveBack();
             _importWizard.IsBackButtonVisible = ((IWizard)_importWizard).CurrentPage is IProfilesRetrieverPage;
-            _importWizard.MainInstructionText = LocalizedStrings.LocalizedText074();
+            _importWizard.MainInstructionText = LocalizedStrings.SelectBackupFileInstruction();
         }
 
         public void OnFormClosing()

@@ -125,7 +125,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileImporter
             _totalProgressValue += singleProcessingWeight;
             // The cast truncates, so accumulated fractions can report a value one below the exact
             // share; for example, 3 steps of 33.33 report 99.
-            _backgroundWorker.ReportProgress((int)_totalProgressValue, String.Format(LocalizedStrings.LocalizedText113(), profile.Name));
+            _backgroundWorker.ReportProgress((int)_totalProgressValue, String.Format(LocalizedStrings.RemovingProfileStatus(), profile.Name));
 
             _profileManager.RemoveProfile(profile.ProfileGuid);
         }
@@ -136,7 +136,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileImporter
             _totalProgressValue += singleProcessingWeight;
             // Progress is reported before the profile is added, so the status names the profile
             // being worked on rather than one already finished.
-            _backgroundWorker.ReportProgress((int)_totalProgressValue, String.Format(LocalizedStrings.LocalizedText075(), profile.Name));
+            _backgroundWorker.ReportProgress((int)_totalProgressValue, String.Format(LocalizedStrings.ImportingProfileStatus(), profile.Name));
 
             // Handle case when we should NOT delete already existing profile, but current exists
             if (!ImportWizardData.ShouldRemovePreviousProfiles)
@@ -195,7 +195,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileImporter
         {
             // Reports the size of the import list, not the number actually added, so a cancelled
             // run still shows the full count.
-            return string.Format(LocalizedStrings.LocalizedText084(), ImportWizardData.ProfilesToImport.Count);
+            return string.Format(LocalizedStrings.ImportedProfilesCount(), ImportWizardData.ProfilesToImport.Count);
         }
 
         /// <summary>
