@@ -70,7 +70,7 @@ namespace Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap ResourceBitmap03 {
+        internal static System.Drawing.Bitmap LocalFolderImage {
             get {
                 object obj = ResourceManager.GetObject("Key_1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
@@ -100,7 +100,7 @@ namespace Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap ResourceBitmap06 {
+        internal static System.Drawing.Bitmap FtpImage {
             get {
                 object obj = ResourceManager.GetObject("Icon_19", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));

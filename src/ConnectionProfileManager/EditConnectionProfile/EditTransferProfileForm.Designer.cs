@@ -327,7 +327,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // m_source_local_folder_context_menu_item
             // 
             m_source_local_folder_context_menu_item.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            m_source_local_folder_context_menu_item.Image = global::Properties.ImageResources.ResourceBitmap03;
+            m_source_local_folder_context_menu_item.Image = global::Properties.ImageResources.LocalFolderImage;
             m_source_local_folder_context_menu_item.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             m_source_local_folder_context_menu_item.Name = "m_local_folder_context_menu_item";
             m_source_local_folder_context_menu_item.Size = new System.Drawing.Size(195, 30);
@@ -338,7 +338,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // m_source_ftp_context_menu_item
             // 
             m_source_ftp_context_menu_item.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            m_source_ftp_context_menu_item.Image = global::Properties.ImageResources.ResourceBitmap06;
+            m_source_ftp_context_menu_item.Image = global::Properties.ImageResources.FtpImage;
             m_source_ftp_context_menu_item.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             m_source_ftp_context_menu_item.Name = "m_ftp_context_menu_item";
             m_source_ftp_context_menu_item.Size = new System.Drawing.Size(195, 30);
@@ -357,7 +357,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // DestinationLocalFolderMenuItem
             // 
             DestinationLocalFolderMenuItem.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            DestinationLocalFolderMenuItem.Image = global::Properties.ImageResources.ResourceBitmap03;
+            DestinationLocalFolderMenuItem.Image = global::Properties.ImageResources.LocalFolderImage;
             DestinationLocalFolderMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             DestinationLocalFolderMenuItem.Name = "destinationLocalFolderMenuItem";
             DestinationLocalFolderMenuItem.Size = new System.Drawing.Size(195, 30);
@@ -368,7 +368,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // destinationFtpMenuItem
             // 
             destinationFtpMenuItem.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            destinationFtpMenuItem.Image = global::Properties.ImageResources.ResourceBitmap06;
+            destinationFtpMenuItem.Image = global::Properties.ImageResources.FtpImage;
             destinationFtpMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             destinationFtpMenuItem.Name = "m_ftp_context_menu_item";
             destinationFtpMenuItem.Size = new System.Drawing.Size(195, 30);
@@ -385,7 +385,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // 
             SourceConnectionTypeComboBox.DropDownMenu = SourceTypeContextMenu;
             SourceConnectionTypeComboBox.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
-            SourceConnectionTypeComboBox.Image = global::Properties.ImageResources.ResourceBitmap06;
+            SourceConnectionTypeComboBox.Image = global::Properties.ImageResources.FtpImage;
             SourceConnectionTypeComboBox.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             SourceConnectionTypeComboBox.Location = new System.Drawing.Point(33, 106);
             SourceConnectionTypeComboBox.Name = "SourceConnectionTypeComboBox";
@@ -399,7 +399,7 @@ namespace ConnectionProfileManager.EditConnectionProfile
             // 
             DestinationConnectionTypeComboBox.DropDownMenu = DestinationTypeContextMenu;
             DestinationConnectionTypeComboBox.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
-            DestinationConnectionTypeComboBox.Image = global::Properties.ImageResources.ResourceBitmap03;
+            DestinationConnectionTypeComboBox.Image = global::Properties.ImageResources.LocalFolderImage;
             DestinationConnectionTypeComboBox.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             DestinationConnectionTypeComboBox.Location = new System.Drawing.Point(376, 106);
             DestinationConnectionTypeComboBox.Name = "DestinationConnectionTypeComboBox";
