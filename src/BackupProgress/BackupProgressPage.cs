@@ -6,7 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using AfmDatabaseLayer;
-using BackupWizard2;
+using BackupWizard;
 using DSUtilities.CustomMessageBox;
 using DSUtilities.IO;
 using DSUtilities.Net;
@@ -234,12 +234,12 @@ namespace BackupProgress
         {
             // The name says "not accessible" but true means the folder can be reached, so the
             // click continues only then.
-            if (!IsMappedNetworkDriveNotAccessible()) return;
+            if (!IsArchiveLocationAccessible()) return;
             if (!CheckIfBackupFileExist(fullZipFilePath)) return;
             OpenReadOnlyBackupFile(fullZipFilePath);
         }
 
-        private bool IsMappedNetworkDriveNotAccessible()
+        private bool IsArchiveLocationAccessible()
         {
             var validator = IOFactory.Instance.CreateDirectoryValidator();
             var networkUtilities = new NetworkUtilities();

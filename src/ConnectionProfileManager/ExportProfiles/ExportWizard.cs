@@ -17,7 +17,7 @@ namespace ConnectionProfileManager.ExportProfiles
 {
     public sealed partial class ExportWizard : Wizard
     {
-        private readonly Pen cleanLinenPen;
+        private readonly Pen bottomLinePen;
         private readonly Color pageTitleColor = Color.FromArgb(0, 51, 153);
         private VisualTheme foregroundStyle;
         private BackupProgressPage finishPage;
@@ -31,7 +31,7 @@ namespace ConnectionProfileManager.ExportProfiles
         public ExportWizard()
         {
             InitializeComponent();
-            cleanLinenPen = new Pen(Color.FromArgb(255, 223, 223, 223));
+            bottomLinePen = new Pen(Color.FromArgb(255, 223, 223, 223));
 
             // SystemEvents holds a static reference to this form until OnWizardClosing removes the
             // handler.
@@ -115,9 +115,9 @@ namespace ConnectionProfileManager.ExportProfiles
             if (!VisualStyleRenderer.IsSupported)
                 return;
 
-            // cleanLinenPen is created after InitializeComponent, which wires this Paint handler,
+            // bottomLinePen is created after InitializeComponent, which wires this Paint handler,
             // so a paint before construction completes finds it null.
-            if (cleanLinenPen == null)
+            if (bottomLinePen == null)
                 return;
 
             DrawBottomLine(e.Graphics);
@@ -129,7 +129,7 @@ namespace ConnectionProfileManager.ExportProfiles
 
             // The line runs across the top edge of bottomPanel, with coordinates scaled by the DPI
             // factors.
-            g.DrawLine(cleanLinenPen, clientRectangle.X*(float)DpiScaleFactors.ScaleFactorX, clientRectangle.Y*(float)DpiScaleFactors.ScaleFactorY,
+            g.DrawLine(bottomLinePen, clientRectangle.X*(float)DpiScaleFactors.ScaleFactorX, clientRectangle.Y*(float)DpiScaleFactors.ScaleFactorY,
                        clientRectangle.Width*(float)DpiScaleFactors.ScaleFactorX, 0f);
         }
 
@@ -195,7 +195,7 @@ namespace ConnectionProfileManager.ExportProfiles
             }
             if (disposing)
             {
-                cleanLinenPen.Dispose();
+                bottomLinePen.Dispose();
             }
             base.Dispose(disposing);
         }

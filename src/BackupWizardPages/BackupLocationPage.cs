@@ -46,13 +46,12 @@ namespace BackupWizardPages
         
         #endregion
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public BackupLocationPage(IPageNavigator e) : base() {
+        public BackupLocationPage(IPageNavigator pageNavigator) : base() {
 
             pageData = new BackupWizard.BackupWizardData();
             InitializeComponent();
 
-            pageNavigator = e;
+            this.pageNavigator = pageNavigator;
             // Overrides the designer setting of false, which runs inside InitializeComponent, so
             // this line has to stay after that call.
             chkLstProfiles.MultiSelect = true;
@@ -68,7 +67,6 @@ namespace BackupWizardPages
             ResizeColumns();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ResizeColumns()
         {
             // Width -1 sizes the transfer-type column to its longest item, so this must run before
@@ -83,13 +81,11 @@ namespace BackupWizardPages
             chkLstProfiles.Columns[1].Width = chkLstProfiles.Columns[2].Width = columnWidth;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string GetDefaultBackupFileName()
         {
             return IOFactory.Instance.CreateFileValidator().GetDefaultFileName(Resources.StringPool.ReadString(13450));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadProfiles()
         {
             IEnumerable<ITransferProfile> profiles = ProfileManager.Instance.TransferProfiles;
@@ -100,7 +96,6 @@ namespace BackupWizardPages
             }
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ListViewItem CreateProfileListItem(ITransferProfile profile)
         {
             ListViewItem listViewItem = new ListViewItem(string.Empty) { Tag = profile };
@@ -116,7 +111,6 @@ namespace BackupWizardPages
             return listViewItem;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string GetConnectionType(ITransferProfile profile) {
             if (profile.LeftFileManagerSettings is LocalClientSettings &&
                 profile.RightFileManagerSettings is LocalClientSettings)
@@ -149,7 +143,6 @@ namespace BackupWizardPages
                 (profile.LeftFileManagerSettings as FtpClientSettings).FtpConnectionSettings.Host);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string GetTransferType(ITransferProfile profile)
         {
             if (profile is QuickConnectProfile)
@@ -170,14 +163,12 @@ namespace BackupWizardPages
        
         public override IPageNavigator PageNavigator
 		{
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
 		    {
 		        return pageNavigator;
 		    }
 		}
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override bool ValidatePage()
         {
             //Check backup folder location valid
@@ -233,7 +224,6 @@ namespace BackupWizardPages
             return true;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ValidateBackupLocation()
         {
             // The file name is checked before the folder, so at most one error icon is shown and
@@ -252,7 +242,6 @@ namespace BackupWizardPages
             return ApplyDirectoryValidationResult(directoryValidationResult);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ValidateBackupFileName()
         {
             if (!RegularExpressionValidator.ContainsReservedKeyword(txtBackupFile.Text))
@@ -265,7 +254,6 @@ namespace BackupWizardPages
             return false;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ApplyDirectoryValidationResult(DirectoryValidationResult directoryValidationResult)
         {
             if (directoryValidationResult.DirectoryValidationResultType == DirectoryValidationResultType.Valid)
@@ -280,7 +268,6 @@ namespace BackupWizardPages
             return false;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static bool IsLowDiskSpace(string folderPath)
         {
             var freeSpace = IOFactory.Instance.CreateDirectoryValidator().GetFreeDiskSpace(Path.GetPathRoot(folderPath));
@@ -289,7 +276,6 @@ namespace BackupWizardPages
             return freeSpace <= 1048576; // 1048576 = 1*1024*1024 = 1MB Exact size in bytes
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override IPageData GetPageData()
         {
             // Reads the controls as they are now; the selected profiles are rebuilt on each call,
@@ -304,7 +290,6 @@ namespace BackupWizardPages
             return pageData;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnPageHidden()
         {
             // Leaving the page drops any error icons, so none are still showing if the user comes
@@ -314,7 +299,6 @@ namespace BackupWizardPages
 
         #region Private EventHandlers
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnBackup_Click(object sender, EventArgs e)
         {
             string path = BrowseForFolder();
@@ -342,7 +326,6 @@ namespace BackupWizardPages
             }
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string BrowseForFolder()
         {
             SelectFolderDialog browserDialog = new SelectFolderDialog();
@@ -351,7 +334,6 @@ namespace BackupWizardPages
             return browserDialog.SelectedPath;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private SelectFolderDialogParams CreateFolderDialogParams()
         {
             return new SelectFolderDialogParams
@@ -362,7 +344,6 @@ namespace BackupWizardPages
             };
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static bool IsPathTooLong(string folderPath)
         {
             string path;
@@ -380,21 +361,18 @@ namespace BackupWizardPages
             return path.Length > 180;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void ShowPathTooLongMessage()
         {
             string messageText = string.Format(Localization.LocalizedStrings.BackupPathTooLongMessage(), 180, Environment.NewLine);
             global::System.Windows.Forms.MessageBox.Show(messageText, Localization.LocalizedStrings.PathTooLongTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtBackupFile_TextChanged(object sender, EventArgs e)
         {
             // Any edit clears every error on the page, not only the one on this box.
             errorProvider.Clear();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtBackupFile_Leave(object sender, EventArgs e)
         {
             // An empty or all-blank name falls back to the generated default, so the box is never
@@ -406,13 +384,11 @@ namespace BackupWizardPages
             }
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtBackupLocation_TextChanged(object sender, EventArgs e)
         {
             errorProvider.Clear();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtBackupLocation_Leave(object sender, EventArgs e)
         {
             txtBackupLocation.Text = txtBackupLocation.Text.Trim();
@@ -426,7 +402,6 @@ namespace BackupWizardPages
             SetCancelEnabled(true);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetCancelEnabled(bool isEnabled)
         {
             // The cast throws if the page sits in a parent form that is not an ExportWizard; the
@@ -439,13 +414,11 @@ namespace BackupWizardPages
             }
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtBackupLocation_Enter(object sender, EventArgs e)
         {
             SetCancelEnabled(false);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtBackupLocation_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape inside the folder box closes the whole wizard, because Cancel is disabled
@@ -463,13 +436,11 @@ namespace BackupWizardPages
             }
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblHelpVideo_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ProductServices.Instance.ShowHelpGuide(Resources.StringPool.ReadString(13703));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chkLstProfiles_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             errorProvider.Clear();
@@ -480,7 +451,6 @@ namespace BackupWizardPages
 
 
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -497,7 +467,6 @@ namespace BackupWizardPages
         }
 
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
 using DSUtilities.Templates.Wizard;
-using AfmDatabaseLayer;
 using TransferProfiles;
 using ProfileBackupWizard;
 
-namespace BackupWizard2
+namespace BackupWizard
 {
     /// <summary>
     /// Shared state for the backup wizard pages. Each field stays null until a page assigns it.

@@ -1,12 +1,4 @@
-using SysWinForms = System.Windows.Forms;
-using System.Windows;
-using System.Windows.Controls;
-using AfmDatabaseLayer;
-using DSUtilities;
 using System.ComponentModel;
-using System.Windows.Media.Animation;
-using System.Windows.Controls.Primitives;
-using Microsoft.Win32;
 using ConnectionProfileManager.ImportProfiles;
 
 namespace ConnectionProfileManager.BackgroundImport
