@@ -11,7 +11,7 @@ namespace ConnectionProfileManager.WPFSchedule
 			InitializeComponent();
 			// Sets the day-count ceiling from the start year before the default index is applied,
 			// so the limit is 365 or 366 even if no selection change ever fires.
-			NumericRecursPerDayChanged();
+			SetMaximumToDaysInStartYear();
 
 			RecurrPerDayNumericUpDown.Minimum = 1;
 			EndsDateTimePicker.DateTime = DateTime.Now.AddYears(1);
@@ -24,7 +24,7 @@ namespace ConnectionProfileManager.WPFSchedule
 			switch (RecurrPerDayComboBox.SelectedIndex)
 			{
 				case 0:
-					NumericRecursPerDayChanged();
+					SetMaximumToDaysInStartYear();
 					break;
 				case 1:
 					// Index 1 caps the count at 23, one fewer than the hours in a day.
@@ -33,7 +33,7 @@ namespace ConnectionProfileManager.WPFSchedule
 			}
 		}
 
-		private void NumericRecursPerDayChanged()
+		private void SetMaximumToDaysInStartYear()
 		{
 			// A leap start year allows up to 366 repeats, any other year 365.
 			RecurrPerDayNumericUpDown.Maximum = DateTime.IsLeapYear(RecursAtTimeDateTimePicker.DateTime.Year) ? 366 : 365;
@@ -41,7 +41,7 @@ namespace ConnectionProfileManager.WPFSchedule
 
 		private void RecursAtTimeDateTimePickerDateChanged(object sender, EventArgs e)
 		{
-			NumericRecursPerDayChanged();
+			SetMaximumToDaysInStartYear();
 		}
 	}
 }

@@ -131,7 +131,7 @@ namespace ConnectionProfileManager.WPFSchedule
 		private void SetCurrentMonth()
 		{
 			// DateTime.Month is always 1 to 12, so this call never reaches the out-of-range case.
-			SelectedMonths = Convert(DateTime.Today.Month);
+			SelectedMonths = MonthFromNumber(DateTime.Today.Month);
 		}
 
 		/// <summary>
@@ -139,7 +139,7 @@ namespace ConnectionProfileManager.WPFSchedule
 		/// </summary>
 		/// <param name="month">The month.</param>
 		/// <exception cref="System.ArgumentOutOfRangeException"></exception>
-		private static Months Convert(int month)
+		private static Months MonthFromNumber(int month)
 		{
 			switch (month)
 			{

@@ -31,9 +31,9 @@ namespace ConnectionProfileManager.WPFSchedule
         /// </summary>
         private void DatePicker_LostFocus(Object sender, RoutedEventArgs e)
         {
-            var d = (DatePicker) sender;
-            if(!d.SelectedDate.HasValue)
-                d.SelectedDate = DateTime.Today;
+            var datePicker = (DatePicker) sender;
+            if(!datePicker.SelectedDate.HasValue)
+                datePicker.SelectedDate = DateTime.Today;
         }
     }
 }

@@ -80,13 +80,13 @@ namespace ConnectionProfileManager.WPFSchedule
             var hour = Convert.ToInt32(HourTextBox.Text);
             hour++;
             if(hour > 23) hour = 0;
-            SetHour(hour);
+            SetSelectedTextBoxValue(hour);
         }
         /// <summary>
         /// Writes to the selected box, whatever the name says; the minute shifts and LostFocus use
         /// it too.
         /// </summary>
-        void SetHour(Int32 hour)
+        void SetSelectedTextBoxValue(Int32 hour)
         {
             selectedTextbox.Text = hour.ToString("00");
         }
@@ -99,7 +99,7 @@ namespace ConnectionProfileManager.WPFSchedule
             var minute = Convert.ToInt32(MinuteTextBox.Text);
             minute++;
             if(minute > 59) minute = 0;
-            SetHour(minute);
+            SetSelectedTextBoxValue(minute);
         }
 
         private void DownButton_Click(Object sender, RoutedEventArgs e)
@@ -122,7 +122,7 @@ namespace ConnectionProfileManager.WPFSchedule
             var hour = Convert.ToInt32(HourTextBox.Text);
             hour--;
             if(hour < 0 || hour > 23) hour = 23;
-            SetHour(hour);
+            SetSelectedTextBoxValue(hour);
         }
         /// <summary>
         /// Steps 00 back to 59; a value above 59 also becomes 59.
@@ -132,7 +132,7 @@ namespace ConnectionProfileManager.WPFSchedule
             var minute = Convert.ToInt32(MinuteTextBox.Text);
             minute--;
             if(minute < 0 || minute > 59) minute = 59;
-            SetHour(minute);
+            SetSelectedTextBoxValue(minute);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace ConnectionProfileManager.WPFSchedule
         private void MinuteTextBox_PreviewTextInput(Object sender, TextCompositionEventArgs e)
         {
             selectedTextbox = MinuteTextBox;
-            ValidateInputForMinutes(e, 0, 59);
+            ValidateInputRange(e, 0, 59);
         }
 
         /// <summary>
@@ -164,10 +164,10 @@ namespace ConnectionProfileManager.WPFSchedule
         /// at the caret. With "05" in the minute box and the caret at the end, typing "7" tests
         /// "057" = 57 and is allowed; typing "9" before "05" tests 905 and is refused.
         /// </summary>
-        void ValidateInputForMinutes(TextCompositionEventArgs e, Int32 minValue, Int32 maxvalue)
+        void ValidateInputRange(TextCompositionEventArgs e, Int32 minValue, Int32 maxvalue)
         {
             Int32 val;
-            var txtBox = (TextBox) selectedTextbox;
+            var txtBox = selectedTextbox;
             var testVal = txtBox.SelectionLength > 0 ? txtBox.Text.Remove(txtBox.SelectionStart, txtBox.SelectionLength) : txtBox.Text;
             var success = Int32.TryParse(testVal.Insert(txtBox.SelectionStart, e.Text), out val);
 
@@ -183,7 +183,7 @@ namespace ConnectionProfileManager.WPFSchedule
         private void HourTextBox_PreviewTextInput(Object sender, TextCompositionEventArgs e)
         {
             selectedTextbox = HourTextBox;
-            ValidateInputForMinutes(e, 0, 23);
+            ValidateInputRange(e, 0, 23);
         }
         #endregion
 
@@ -214,7 +214,7 @@ namespace ConnectionProfileManager.WPFSchedule
                 Value = lastValue; //sanity check and a lack of AutoWired binding TwoWay 
 
             var newValue = Convert.ToInt32(selectedTextbox.Text);
-            SetHour(newValue);
+            SetSelectedTextBoxValue(newValue);
         }
 
         /// <summary>

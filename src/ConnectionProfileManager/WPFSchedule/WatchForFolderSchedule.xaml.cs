@@ -4,8 +4,6 @@ namespace ConnectionProfileManager.WPFSchedule
     using System.Windows;
     using System.Windows.Controls;
 
-    using FolderSelectDialog = System.Windows.Forms.FolderBrowserDialog;
-
     /// <summary>
     /// Interaction logic for WatchForFolderSchedule.xaml
     /// </summary>
@@ -23,7 +21,7 @@ namespace ConnectionProfileManager.WPFSchedule
         private void SelectFolder(object sender, RoutedEventArgs e)
         {
             // The current text seeds the dialog so it opens at the folder already chosen.
-            FolderSelectDialog dialog = new FolderSelectDialog()
+            System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog()
             {
                 ShowNewFolderButton = false,
                 SelectedPath = this.TextBox_SelectFolder.Text,

@@ -109,10 +109,10 @@ namespace ConnectionProfileManager.WPFSchedule.Buttons
             // Empty text keeps the previous Value, yet ValueChanged is still raised.
             if (!string.IsNullOrWhiteSpace(IntegerText.Text))
                 Value = Convert.ToInt32(IntegerText.Text);
-            WhenValueChanged();
+            OnValueChanged();
         }
 
-        private void WhenValueChanged()
+        private void OnValueChanged()
         {
             if (ValueChanged != null)
                 ValueChanged(this, EventArgs.Empty);
@@ -141,7 +141,7 @@ namespace ConnectionProfileManager.WPFSchedule.Buttons
         /// <summary>
         /// Empty text is put back to the last valid Value when focus leaves.
         /// </summary>
-        private void MouseWheelLostFocus(object sender, RoutedEventArgs e)
+        private void IntegerTextLostFocus(object sender, RoutedEventArgs e)
         {
             if (string.IsNullOrWhiteSpace(IntegerText.Text))
             {

@@ -25,16 +25,16 @@ namespace ConnectionProfileManager.WPFSchedule
             // Populate default username.
             userName.Text = string.Format(@"{0}\{1}", Environment.UserDomainName, Environment.UserName);
             // Disable run-as options when "Set Credentials" is unchecked.
-            setCredentials.IsEnabled = CredentialsToggle.IsChecked;
+            RunAsOptions.IsEnabled = CredentialsToggle.IsChecked;
         }
 
         private void OnSetCredentialsCheckChanged(object sender, RoutedEventArgs e)
         {
             // Run-as options follow the "Set Credentials" toggle, and are also unchecked when
             // disabled, so a hidden choice never stays selected.
-            setCredentials.IsEnabled = CredentialsToggle.IsChecked;
-            if (!setCredentials.IsEnabled)
-                setCredentials.IsChecked = false;
+            RunAsOptions.IsEnabled = CredentialsToggle.IsChecked;
+            if (!RunAsOptions.IsEnabled)
+                RunAsOptions.IsChecked = false;
         }
 
         private void HelpButtonClick(object sender, RoutedEventArgs e)
