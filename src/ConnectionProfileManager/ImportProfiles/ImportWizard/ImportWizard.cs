@@ -32,7 +32,7 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
             _importWizardLogic = new ImportWizardLogic(this);
 
             // Starts in the backup folder from the application settings, with no file preselected.
-            var backupFilesRetriverPage = new BackupFilesRetrieverPage(importWizardPageNavigator,
+            var backupFilesRetrieverPage = new BackupFilesRetrieverPage(importWizardPageNavigator,
                                                                        ApplicationSettingsManager.Instance.ApplicationSettings.BackupFolderLocation);
 
             var profilesRetrieverPage = new ProfileRetrieverWizardPage(importWizardPageNavigator);
@@ -43,7 +43,7 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
             profilesRetrieverPage.Enabled = false;
             profilesImporterPage.Enabled = false;
 
-            _importWizardLogic.Initialize(backupFilesRetriverPage, profilesRetrieverPage, profilesImporterPage);
+            _importWizardLogic.Initialize(backupFilesRetrieverPage, profilesRetrieverPage, profilesImporterPage);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
 
             // The folder is derived from the file, so a file of C:\Backups\a.bak opens the page in
             // C:\Backups with that file selected.
-            var backupFilesRetriverPage = new BackupFilesRetrieverPage(importWizardPageNavigator,
+            var backupFilesRetrieverPage = new BackupFilesRetrieverPage(importWizardPageNavigator,
                                                                        Path.GetDirectoryName(backupFileFullName),
                                                                        backupFileFullName);
 
@@ -71,7 +71,7 @@ namespace ConnectionProfileManager.ImportProfiles.ImportWizard
             profilesRetrieverPage.Enabled = false;
             profilesImporterPage.Enabled = false;
 
-            _importWizardLogic.Initialize(backupFilesRetriverPage, profilesRetrieverPage, profilesImporterPage);
+            _importWizardLogic.Initialize(backupFilesRetrieverPage, profilesRetrieverPage, profilesImporterPage);
         }
 
         /// <summary>

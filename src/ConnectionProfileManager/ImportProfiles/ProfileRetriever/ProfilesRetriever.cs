@@ -84,8 +84,7 @@ namespace ConnectionProfileManager.ImportProfiles.ProfileRetriever
             {
                 fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 binReader = new BinaryReader(fs);
-                var bytes = binReader.ReadBytes((int)fs.Length);
-                return bytes;
+                return binReader.ReadBytes((int)fs.Length);
             }
             finally
             {
