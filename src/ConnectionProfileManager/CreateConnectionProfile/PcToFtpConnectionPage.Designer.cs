@@ -105,7 +105,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
             // 
             this.localFolderSettingsControl.BackColor = System.Drawing.Color.Transparent;
             this.localFolderSettingsControl.BrowseButtonText = resources.GetString("localFolderSettingsControl.BrowseButtonText");
-            this.localFolderSettingsControl.FolderLabelText = resources.GetString("localFolderSettingsControl.FolderLableText");
+            this.localFolderSettingsControl.FolderLabelText = resources.GetString("localFolderSettingsControl.FolderLabelText");
             this.localFolderSettingsControl.FolderPath = "";
             this.localFolderSettingsControl.IsSource = true;
             resources.ApplyResources(this.localFolderSettingsControl, "localFolderSettingsControl");

@@ -74,7 +74,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
             // 
             this.destinationLocalFolderSettingsControl.BackColor = System.Drawing.Color.Transparent;
             this.destinationLocalFolderSettingsControl.BrowseButtonText = resources.GetString("destinationLocalFolderSettingsControl.BrowseButtonText");
-            this.destinationLocalFolderSettingsControl.FolderLabelText = resources.GetString("destinationLocalFolderSettingsControl.FolderLableText");
+            this.destinationLocalFolderSettingsControl.FolderLabelText = resources.GetString("destinationLocalFolderSettingsControl.FolderLabelText");
             this.destinationLocalFolderSettingsControl.FolderPath = "";
             this.destinationLocalFolderSettingsControl.IsSource = false;
             resources.ApplyResources(this.destinationLocalFolderSettingsControl, "destinationLocalFolderSettingsControl");
@@ -84,7 +84,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile {
             // 
             this.sourceLocalFolderSettingsControl.BackColor = System.Drawing.Color.Transparent;
             this.sourceLocalFolderSettingsControl.BrowseButtonText = resources.GetString("sourceLocalFolderSettingsControl.BrowseButtonText");
-            this.sourceLocalFolderSettingsControl.FolderLabelText = resources.GetString("sourceLocalFolderSettingsControl.FolderLableText");
+            this.sourceLocalFolderSettingsControl.FolderLabelText = resources.GetString("sourceLocalFolderSettingsControl.FolderLabelText");
             this.sourceLocalFolderSettingsControl.FolderPath = "";
             this.sourceLocalFolderSettingsControl.IsSource = true;
             resources.ApplyResources(this.sourceLocalFolderSettingsControl, "sourceLocalFolderSettingsControl");
