@@ -53,7 +53,7 @@ namespace ConnectionProfileManager.Tests
 
                 CreateConnectionProfileWizardTests.Click(wizard, "btnNext");
                 var page = Assert.IsType<AutomatedProfileSettingsPage>(wizard.CurrentPage);
-                Check(page, "GenerateWhereToFindFilesCheckBox", true);
+                Check(page, "CleanUpLeftCheckBox", true);
                 Field<ActionAfterTransferComboBox>(page, "CleanUpRuleOfLeft").SelectedIndex = 1;
                 Field<FileConflictResolutionComboBox>(page, "FileConflictComboBox").SelectedConflictResolution = TransferRequest.FileConflictResolution.ResumeTransfer;
                 Check(page, "SaveTransferReportCheckBox", true);
@@ -83,12 +83,12 @@ namespace ConnectionProfileManager.Tests
                 Assert.Equal(TransferRule.TwoWaySync, page.GetAutomatedTransferRules().TransferRule);
 
                 Check(page, "TwoWaySyncCheckBox", false);
-                Check(page, "GenerateWhereToFindFilesCheckBox", true);
+                Check(page, "CleanUpLeftCheckBox", true);
                 Check(page, "UploadNewerFromRightCheckBox", true);
                 Assert.Equal(TransferRule.DownloadAndUploadNewer, page.GetAutomatedTransferRules().TransferRule);
 
                 Check(page, "UploadNewerFromRightCheckBox", false);
-                Check(page, "GenerateWhereToFindFilesCheckBox", false);
+                Check(page, "CleanUpLeftCheckBox", false);
                 Check(page, "DeleteUniqueFromLeft", true);
                 var rules = page.GetAutomatedTransferRules();
                 Assert.Equal(TransferRule.NoAction, rules.TransferRule);
@@ -97,7 +97,7 @@ namespace ConnectionProfileManager.Tests
 
             using (var page = new AutomatedProfileSettingsPage(null))
             {
-                Check(page, "GenerateWhereToFindFilesCheckBox", true);
+                Check(page, "CleanUpLeftCheckBox", true);
                 Check(page, "UploadNewerFromRightCheckBox", true);
                 Check(page, "UploadNewerFromLeftCheckBox", false);
                 Assert.Equal(TransferRule.OnlyUploadNewerFromRight, page.GetAutomatedTransferRules().TransferRule);

@@ -23,12 +23,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
         private ConnectionProfileManager.ComboBoxes.FileConflictResolutionComboBox FileConflictComboBox;
         private ConnectionProfileManager.ComboBoxes.ActionAfterTransferComboBox CleanUpRuleOfLeft;
         private System.Windows.Forms.CheckBox TurnOffCheckBox;
-        private System.Windows.Forms.CheckBox GenerateWhereToFindFilesCheckBox;
+        private System.Windows.Forms.CheckBox CleanUpLeftCheckBox;
         private System.Windows.Forms.CheckBox DeleteUniqueFromLeft;
         private System.Windows.Forms.CheckBox DeleteUniqueFromRight;
         private System.Windows.Forms.CheckBox UploadNewerFromLeftCheckBox;
         private System.Windows.Forms.CheckBox UploadNewerFromRightCheckBox;
-        private System.Windows.Forms.CheckBox QBmakesNewFilesCheckBox;
+        private System.Windows.Forms.CheckBox CleanUpRightCheckBox;
         private System.Windows.Forms.CheckBox TwoWaySyncCheckBox;
         private System.Windows.Forms.Label CleanUpRule;
         private System.Windows.Forms.Label label1;
@@ -75,12 +75,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.CleanUpRuleOfRight = new ConnectionProfileManager.ComboBoxes.ActionAfterTransferComboBox();
             this.CleanUpRuleOfLeft = new ConnectionProfileManager.ComboBoxes.ActionAfterTransferComboBox();
             this.TurnOffCheckBox = new System.Windows.Forms.CheckBox();
-            this.GenerateWhereToFindFilesCheckBox = new System.Windows.Forms.CheckBox();
+            this.CleanUpLeftCheckBox = new System.Windows.Forms.CheckBox();
             this.DeleteUniqueFromLeft = new System.Windows.Forms.CheckBox();
             this.DeleteUniqueFromRight = new System.Windows.Forms.CheckBox();
             this.UploadNewerFromLeftCheckBox = new System.Windows.Forms.CheckBox();
             this.UploadNewerFromRightCheckBox = new System.Windows.Forms.CheckBox();
-            this.QBmakesNewFilesCheckBox = new System.Windows.Forms.CheckBox();
+            this.CleanUpRightCheckBox = new System.Windows.Forms.CheckBox();
             this.TwoWaySyncCheckBox = new System.Windows.Forms.CheckBox();
             this.groupLine1 = new DSUtilities.Controls.GroupLine();
             this.groupLine2 = new DSUtilities.Controls.GroupLine();
@@ -206,12 +206,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.TurnOffCheckBox.Name = "TurnOffCheckBox";
             this.TurnOffCheckBox.UseVisualStyleBackColor = true;
             // 
-            // GenerateWhereToFindFilesCheckBox
+            // CleanUpLeftCheckBox
             // 
-            resources.ApplyResources(this.GenerateWhereToFindFilesCheckBox, "GenerateWhereToFindFilesCheckBox");
-            this.GenerateWhereToFindFilesCheckBox.Name = "GenerateWhereToFindFilesCheckBox";
-            this.GenerateWhereToFindFilesCheckBox.UseVisualStyleBackColor = true;
-            this.GenerateWhereToFindFilesCheckBox.CheckedChanged += new System.EventHandler(this.MovePackageCheckBoxEventHandler);
+            resources.ApplyResources(this.CleanUpLeftCheckBox, "CleanUpLeftCheckBox");
+            this.CleanUpLeftCheckBox.Name = "CleanUpLeftCheckBox";
+            this.CleanUpLeftCheckBox.UseVisualStyleBackColor = true;
+            this.CleanUpLeftCheckBox.CheckedChanged += new System.EventHandler(this.CleanUpLeftCheckBoxEventHandler);
             // 
             // DeleteUniqueFromLeft
             // 
@@ -235,7 +235,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             resources.ApplyResources(this.UploadNewerFromLeftCheckBox, "UploadNewerFromLeftCheckBox");
             this.UploadNewerFromLeftCheckBox.Name = "UploadNewerFromLeftCheckBox";
             this.UploadNewerFromLeftCheckBox.UseVisualStyleBackColor = true;
-            this.UploadNewerFromLeftCheckBox.CheckedChanged += new System.EventHandler(this.NoActionCheckBoxesEventHandler);
+            this.UploadNewerFromLeftCheckBox.CheckedChanged += new System.EventHandler(this.UploadNewerFromLeftCheckBoxEventHandler);
             // 
             // UploadNewerFromRightCheckBox
             // 
@@ -245,12 +245,12 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.UploadNewerFromRightCheckBox.UseVisualStyleBackColor = true;
             this.UploadNewerFromRightCheckBox.CheckedChanged += new System.EventHandler(this.UploadNewerFromRightCheckBoxEventHandler);
             // 
-            // QBmakesNewFilesCheckBox
+            // CleanUpRightCheckBox
             // 
-            resources.ApplyResources(this.QBmakesNewFilesCheckBox, "QBmakesNewFilesCheckBox");
-            this.QBmakesNewFilesCheckBox.Name = "QBmakesNewFilesCheckBox";
-            this.QBmakesNewFilesCheckBox.UseVisualStyleBackColor = true;
-            this.QBmakesNewFilesCheckBox.CheckedChanged += new System.EventHandler(this.QBmakesNewFilesCheckBoxCheckedChanged);
+            resources.ApplyResources(this.CleanUpRightCheckBox, "CleanUpRightCheckBox");
+            this.CleanUpRightCheckBox.Name = "CleanUpRightCheckBox";
+            this.CleanUpRightCheckBox.UseVisualStyleBackColor = true;
+            this.CleanUpRightCheckBox.CheckedChanged += new System.EventHandler(this.CleanUpRightCheckBoxEventHandler);
             // 
             // TwoWaySyncCheckBox
             // 
@@ -258,7 +258,7 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             resources.ApplyResources(this.TwoWaySyncCheckBox, "TwoWaySyncCheckBox");
             this.TwoWaySyncCheckBox.Name = "TwoWaySyncCheckBox";
             this.TwoWaySyncCheckBox.UseVisualStyleBackColor = true;
-            this.TwoWaySyncCheckBox.CheckedChanged += new System.EventHandler(this.RuleOfMergeRadioButtonCheckedChangedEventHandler);
+            this.TwoWaySyncCheckBox.CheckedChanged += new System.EventHandler(this.TwoWaySyncCheckBoxEventHandler);
             // 
             // groupLine1
             // 
@@ -361,9 +361,9 @@ namespace ConnectionProfileManager.CreateConnectionProfile
             this.Controls.Add(this.DeleteUniqueFromLeft);
             this.Controls.Add(this.DeleteUniqueFromRight);
             this.Controls.Add(this.TwoWaySyncCheckBox);
-            this.Controls.Add(this.QBmakesNewFilesCheckBox);
+            this.Controls.Add(this.CleanUpRightCheckBox);
             this.Controls.Add(this.UploadNewerFromRightCheckBox);
-            this.Controls.Add(this.GenerateWhereToFindFilesCheckBox);
+            this.Controls.Add(this.CleanUpLeftCheckBox);
             this.Controls.Add(this.UploadNewerFromLeftCheckBox);
             this.Controls.Add(this.groupLine1);
             this.Controls.Add(this.groupLine2);

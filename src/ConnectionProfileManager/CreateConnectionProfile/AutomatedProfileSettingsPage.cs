@@ -52,11 +52,11 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         CleanUpRuleOfLeft.SelectedIndex = CleanUpRuleOfRight.SelectedIndex = 0;
 
-        // Setting this raises NoActionCheckBoxesEventHandler, which enables the left cleanup box
+        // Setting this raises UploadNewerFromLeftCheckBoxEventHandler, which enables the left cleanup box
         // and its label.
         UploadNewerFromLeftCheckBox.Checked = true;
 
-        CleanUpRuleOfLeft.Enabled = QBmakesNewFilesCheckBox.Enabled = rightMoveLocationLb.Enabled = MoveLeftBrowseButton.Visible = MoveRightBrowseButton.Visible = CleanUpRuleOfRight.Enabled = false;
+        CleanUpRuleOfLeft.Enabled = CleanUpRightCheckBox.Enabled = rightMoveLocationLb.Enabled = MoveLeftBrowseButton.Visible = MoveRightBrowseButton.Visible = CleanUpRuleOfRight.Enabled = false;
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// Fires when the left "newer" box changes. Setting Checked on another box raises that box's
     /// own handler, so each early return hands the remaining state changes to that handler.
     /// </summary>
-    private void NoActionCheckBoxesEventHandler(object sender, EventArgs e)
+    private void UploadNewerFromLeftCheckBoxEventHandler(object sender, EventArgs e)
     {
         if (this.UploadNewerFromLeftCheckBox.Checked)
         {
@@ -139,14 +139,14 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
                 // Both directions are on with no right-side cleanup, which is the same as two-way
                 // sync. Checking the two-way box lets its handler disable and clear the other
                 // options.
-                if (this.QBmakesNewFilesCheckBox.Checked is false)
+                if (this.CleanUpRightCheckBox.Checked is false)
                 {
                     this.TwoWaySyncCheckBox.Checked = true;
                     return;
                 }
             }
 
-            this.GenerateWhereToFindFilesCheckBox.Enabled = leftMoveLocationLb.Enabled = true;
+            this.CleanUpLeftCheckBox.Enabled = leftMoveLocationLb.Enabled = true;
             this.DeleteUniqueFromLeft.Checked = false;
 
             return;
@@ -165,22 +165,22 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         if (this.UploadNewerFromRightCheckBox.Checked)
         {
-            this.QBmakesNewFilesCheckBox.Enabled = rightMoveLocationLb.Enabled = true;
+            this.CleanUpRightCheckBox.Enabled = rightMoveLocationLb.Enabled = true;
         }
 
         // When the left direction is off, its cleanup options no longer apply, and two-way sync
         // cannot stay checked.
-        this.TwoWaySyncCheckBox.Checked = this.GenerateWhereToFindFilesCheckBox.Checked = false;
-        this.GenerateWhereToFindFilesCheckBox.Enabled = leftMoveLocationLb.Enabled = false;
+        this.TwoWaySyncCheckBox.Checked = this.CleanUpLeftCheckBox.Checked = false;
+        this.CleanUpLeftCheckBox.Enabled = leftMoveLocationLb.Enabled = false;
     }
 
     /// <summary>
     /// Cleanup after transfer on the left cannot be combined with either delete-unique option. Both
     /// are cleared and locked while it is checked.
     /// </summary>
-    private void MovePackageCheckBoxEventHandler(object sender, EventArgs e)
+    private void CleanUpLeftCheckBoxEventHandler(object sender, EventArgs e)
     {
-        if (this.GenerateWhereToFindFilesCheckBox.Checked)
+        if (this.CleanUpLeftCheckBox.Checked)
         {
             this.DeleteUniqueFromLeft.Checked = this.DeleteUniqueFromLeft.Enabled = false;
             this.DeleteUniqueFromRight.Checked = this.DeleteUniqueFromRight.Enabled = false;
@@ -202,7 +202,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         // both directions plain, so two-way sync is selected.
         if (this.UploadNewerFromRightCheckBox.Checked && this.UploadNewerFromLeftCheckBox.Checked)
         {
-            if (this.QBmakesNewFilesCheckBox.Checked is false)
+            if (this.CleanUpRightCheckBox.Checked is false)
             {
                 this.TwoWaySyncCheckBox.Checked = true;
                 return;
@@ -211,7 +211,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         // The delete options come back only when neither side has cleanup checked, because each
         // cleanup box disables them.
-        if (this.QBmakesNewFilesCheckBox.Checked is false)
+        if (this.CleanUpRightCheckBox.Checked is false)
         {
             this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromLeft.Enabled = true;
         }
@@ -235,13 +235,13 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     {
         if (this.UploadNewerFromRightCheckBox.Checked)
         {
-            if (this.UploadNewerFromLeftCheckBox.Checked && this.GenerateWhereToFindFilesCheckBox.Checked is false)
+            if (this.UploadNewerFromLeftCheckBox.Checked && this.CleanUpLeftCheckBox.Checked is false)
             {
                 this.TwoWaySyncCheckBox.Checked = true;
                 return;
             }
 
-            this.QBmakesNewFilesCheckBox.Enabled = this.rightMoveLocationLb.Enabled = true;
+            this.CleanUpRightCheckBox.Enabled = this.rightMoveLocationLb.Enabled = true;
             this.DeleteUniqueFromRight.Checked = false;
 
             return;
@@ -258,20 +258,20 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         if (this.UploadNewerFromLeftCheckBox.Checked)
         {
-            this.GenerateWhereToFindFilesCheckBox.Enabled = this.leftMoveLocationLb.Enabled = true;
+            this.CleanUpLeftCheckBox.Enabled = this.leftMoveLocationLb.Enabled = true;
         }
 
         // Turning off the right direction also clears and locks the right cleanup box, so
         // GetActionRulesForRightClient adds nothing.
-        this.TwoWaySyncCheckBox.Checked = this.QBmakesNewFilesCheckBox.Checked = this.QBmakesNewFilesCheckBox.Enabled = this.rightMoveLocationLb.Enabled = false;
+        this.TwoWaySyncCheckBox.Checked = this.CleanUpRightCheckBox.Checked = this.CleanUpRightCheckBox.Enabled = this.rightMoveLocationLb.Enabled = false;
     }
 
     /// <summary>
     /// Right cleanup excludes both delete-unique options, the same as left cleanup.
     /// </summary>
-    private void QBmakesNewFilesCheckBoxCheckedChanged(object sender, EventArgs e)
+    private void CleanUpRightCheckBoxEventHandler(object sender, EventArgs e)
     {
-        if (QBmakesNewFilesCheckBox.Checked)
+        if (CleanUpRightCheckBox.Checked)
         {
             this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromRight.Checked = false;
             this.DeleteUniqueFromLeft.Enabled = this.DeleteUniqueFromLeft.Checked = false;
@@ -287,13 +287,13 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
 
         this.CleanUpRuleOfRight.Enabled = this.MoveRightBrowseButton.Visible = false;
 
-        if (GenerateWhereToFindFilesCheckBox.Checked is false && UploadNewerFromLeftCheckBox.Checked)
+        if (CleanUpLeftCheckBox.Checked is false && UploadNewerFromLeftCheckBox.Checked)
         {
             this.TwoWaySyncCheckBox.Checked = true;
             return;
         }
 
-        if (GenerateWhereToFindFilesCheckBox.Checked is false)
+        if (CleanUpLeftCheckBox.Checked is false)
         {
             this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromLeft.Enabled = true;
         }
@@ -348,14 +348,14 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// Two-way sync forces both directions on and clears and locks every cleanup and delete option.
     /// GetTransferType checks this box first.
     /// </summary>
-    private void RuleOfMergeRadioButtonCheckedChangedEventHandler(object? sender, EventArgs e)
+    private void TwoWaySyncCheckBoxEventHandler(object? sender, EventArgs e)
     {
         if (this.TwoWaySyncCheckBox.Checked)
         {
             this.UploadNewerFromLeftCheckBox.Checked = this.UploadNewerFromRightCheckBox.Checked = true;
 
-            this.GenerateWhereToFindFilesCheckBox.Enabled = this.leftMoveLocationLb.Enabled = this.QBmakesNewFilesCheckBox.Enabled = this.rightMoveLocationLb.Enabled = this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromLeft.Enabled = false;
-            this.DeleteUniqueFromRight.Checked = this.DeleteUniqueFromLeft.Checked = this.QBmakesNewFilesCheckBox.Checked = this.GenerateWhereToFindFilesCheckBox.Checked = false;
+            this.CleanUpLeftCheckBox.Enabled = this.leftMoveLocationLb.Enabled = this.CleanUpRightCheckBox.Enabled = this.rightMoveLocationLb.Enabled = this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromLeft.Enabled = false;
+            this.DeleteUniqueFromRight.Checked = this.DeleteUniqueFromLeft.Checked = this.CleanUpRightCheckBox.Checked = this.CleanUpLeftCheckBox.Checked = false;
 
             return;
         }
@@ -363,7 +363,7 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
         // Unchecking two-way sync keeps only the left direction, so the page never falls to no
         // action from here.
         this.UploadNewerFromRightCheckBox.Checked = false;
-        this.GenerateWhereToFindFilesCheckBox.Enabled = this.leftMoveLocationLb.Enabled = this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromLeft.Enabled = true;
+        this.CleanUpLeftCheckBox.Enabled = this.leftMoveLocationLb.Enabled = this.DeleteUniqueFromRight.Enabled = this.DeleteUniqueFromLeft.Enabled = true;
     }
 
     /// <summary>
@@ -480,18 +480,18 @@ public partial class AutomatedProfileSettingsPage : Page, IAutomatedProfileSetti
     /// </summary>
     private void GetActionRulesForLeftClient(IAutomatedTransferRule rules)
     {
-        if (GenerateWhereToFindFilesCheckBox.Checked is false) return;
+        if (CleanUpLeftCheckBox.Checked is false) return;
 
         rules.ActionAfterTransferFromLeft = CleanUpRuleOfLeft.SelectedItem;
         rules.LeftMoveLocation = CleanUpRuleOfLeft.SelectedItem is ActionAfterTransfer.Move ? _moveLocationFromLeft : string.Empty;
     }
 
     /// <summary>
-    /// Same rule for the right side, gated on QBmakesNewFilesCheckBox.
+    /// Same rule for the right side, gated on CleanUpRightCheckBox.
     /// </summary>
     private void GetActionRulesForRightClient(IAutomatedTransferRule rules)
     {
-        if (QBmakesNewFilesCheckBox.Checked is false) return;
+        if (CleanUpRightCheckBox.Checked is false) return;
 
         rules.ActionAfterTransferFromRight = CleanUpRuleOfRight.SelectedItem;
         rules.RightMoveLocation = CleanUpRuleOfRight.SelectedItem is ActionAfterTransfer.Move ? _moveLocationFromRight : string.Empty;
